@@ -1,5 +1,6 @@
-using IDAL;
-using Model;
+using BrameVik.IDAL;
+using BrameVik.Model;
+using DAL = BrameVik.DAL;
 using System;
 using System.Linq;
 using Helper;
@@ -34,7 +35,7 @@ namespace BLL
         public MusicBLL(string s)
         {
             //更换数据源，通过名称更换多态到底层数据源
-            Source = DALFactory.DataAccess.CreateMusic(s);
+            Source = BrameVik.DALFactory.MusicCreator.GetMusic(s);
         }
         /// <summary>
         /// 初始化 <see cref="MusicBLL"/> class.
@@ -106,7 +107,7 @@ namespace BLL
                 // before the failure stay in listTarget.
                 try
                 {
-                    IMusic iSource = DALFactory.DataAccess.CreateMusic(Source);
+                    IMusic iSource = BrameVik.DALFactory.MusicCreator.GetMusic(Source);
                     listTemp = iSource.Search(s.Name, 1, 30);
                     //按照曲名搜索
                     foreach (var item in listTemp)
@@ -171,7 +172,7 @@ namespace BLL
         /// <param name="m">Music类核心数据</param>
         public void GetLrc(Music m)
         {
-            this.Source.GetLrc(m);
+            this.Source.GetData(m, "lrc");
         }
         #endregion
     }

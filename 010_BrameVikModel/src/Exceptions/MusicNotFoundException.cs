@@ -1,0 +1,14 @@
+using System;
+
+namespace BrameVik.Model.Exceptions
+{
+    /// <summary>
+    /// 未能找到歌曲资源
+    /// </summary>
+    public class MusicNotFoundException : Exception
+    {
+        public MusicNotFoundException(string message) : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// Forms, the settings and HttpHelper's proxy are process-wide: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BrameVik.Tests
+{
+    /// <summary>
+    /// One UI thread with a message loop for every form the tests create (Mono's WinForms wants one).
+    /// </summary>
+    public static class Ui
+    {
+        static Form host;
+
+        static void Ensure()
+        {
+            lock (typeof(Ui))
+            {
+                if (host != null) return;
+                var ready = new ManualResetEventSlim();
+                var t = new Thread(() =>
+                {
+                    host = new Form();
+                    var h = host.Handle;
+                    ready.Set();
+                    Application.Run();
+                });
+                t.SetApartmentState(ApartmentState.STA);
+                t.IsBackground = true;
+                t.Start();
+                ready.Wait();
+            }
+        }
+
+        /// <summary>Runs f on the UI thread and returns its result; its exception is thrown here.</summary>
+        public static T Run<T>(Func<T> f)
+        {
+            Ensure();
+            T r = default(T);
+            Exception ex = null;
+            host.Invoke((Action)(() => { try { r = f(); } catch (Exception e) { ex = e; } }));
+            if (ex != null) ExceptionDispatchInfo.Capture(ex).Throw();
+            return r;
+        }
+
+        public static void Run(Action a) => Run<object>(() => { a(); return null; });
+
+        /// <summary>Waits, with the UI thread running, until cond (checked on the UI thread) holds.</summary>
+        public static void WaitUntil(Func<bool> cond, int ms = 15000)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (!Run(cond))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting on the UI");
+                Thread.Sleep(50);
+            }
+        }
+    }
+}
