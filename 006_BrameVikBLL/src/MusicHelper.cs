@@ -14,6 +14,12 @@ namespace BrameVik.BLL
 	public class MusicHelper
 	{
 		/// <summary>
+		/// 版本标签,重新搜索时过滤
+		/// </summary>
+		public static readonly string[] Filters = new string[] {  "live", "现场", "dj", "mix", 
+									"翻唱", "原唱", "伴奏", "改编", "cover","翻自",
+									"声版", "男版", "女版",  "混音", "电音"};
+		/// <summary>
 		/// 搜索歌曲
 		/// </summary>
 		/// <param name="source">音乐来源</param>
@@ -111,9 +117,7 @@ namespace BrameVik.BLL
 					foreach (Music m in tmp)
 					{
 						#region 过滤条件
-						string[] filters = new string[] {  "live", "现场", "dj", "mix", 
-									"翻唱", "原唱", "伴奏", "改编", "cover","翻自",
-									"声版", "男版", "女版",  "混音", "电音"};
+						string[] filters = Filters;
 						bool dirty = false;
 						string here = (m.ToString() + m.Album).ToLower();
 						foreach (string f in filters)
