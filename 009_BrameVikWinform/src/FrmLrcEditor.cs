@@ -96,6 +96,7 @@ namespace BrameVik.Winform
             if (Playing)
             {
                 var c = lrcView.SelectedItem as LrcWord;
+                if (c == null) return;
                 c.Time = player.Ctlcontrols.currentPosition;
                 lrcView.SelectedItem = c;
                 CurrentWord = c;

@@ -1480,6 +1480,7 @@ namespace BrameVik.Winform
             this.批量操作ToolStripMenuItem.Name = "批量操作ToolStripMenuItem";
             this.批量操作ToolStripMenuItem.Size = new System.Drawing.Size(181, 26);
             this.批量操作ToolStripMenuItem.Text = "批量操作(&M)";
+            this.批量操作ToolStripMenuItem.Click += new System.EventHandler(this.批量操作ToolStripMenuItem_Click);
             // 
             // 批量添加到StripMenuItem
             // 

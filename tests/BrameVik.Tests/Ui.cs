@@ -22,17 +22,30 @@ namespace BrameVik.Tests
             {
                 if (host != null) return;
                 var ready = new ManualResetEventSlim();
+                Exception failed = null;
                 var t = new Thread(() =>
                 {
-                    host = new Form();
-                    var h = host.Handle;
+                    Form f;
+                    try
+                    {
+                        f = new Form();
+                        var h = f.Handle;
+                    }
+                    catch (Exception e)
+                    {
+                        failed = e;
+                        ready.Set();
+                        return;
+                    }
+                    host = f;
                     ready.Set();
                     Application.Run();
                 });
                 t.SetApartmentState(ApartmentState.STA);
                 t.IsBackground = true;
                 t.Start();
-                ready.Wait();
+                if (!ready.Wait(60000)) throw new TimeoutException("the UI thread did not start");
+                if (failed != null) throw new InvalidOperationException("the UI thread did not start", failed);
             }
         }
 
@@ -40,9 +53,11 @@ namespace BrameVik.Tests
         public static T Run<T>(Func<T> f)
         {
             Ensure();
+            if (!host.InvokeRequired) return f();
             T r = default(T);
             Exception ex = null;
-            host.Invoke((Action)(() => { try { r = f(); } catch (Exception e) { ex = e; } }));
+            var done = host.BeginInvoke((Action)(() => { try { r = f(); } catch (Exception e) { ex = e; } }));
+            if (!done.AsyncWaitHandle.WaitOne(120000)) throw new TimeoutException("the UI thread is blocked");
             if (ex != null) ExceptionDispatchInfo.Capture(ex).Throw();
             return r;
         }
