@@ -1,10 +1,11 @@
 namespace SunnyMusic
 {
     using BLL;
-    using DAL;
+    using BrameVik.DAL;
     using Helper;
     using Microsoft.Win32;
-    using Model;
+    using BrameVik.Model;
+    using Model = BrameVik.Model;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -187,7 +188,7 @@ namespace SunnyMusic
                 UIMessageTipHelper.ShowInfoTip(this, "未能解析出地址,自动搜索其它音乐平台");
                 // When the address cannot be resolved, the track is replaced by a match from
                 // another source.
-                mh.MusicModel = MusicHelper.ReSearch(music, 0.75);
+                mh.MusicModel = MusicHelper.ReSearch(music, Properties.Settings.Default.重新查找精确度);
             }
 
             // Returns the helper's model, which may differ from the track passed in.
@@ -197,9 +198,9 @@ namespace SunnyMusic
         private void Download(Model.Music music)
         {
             UIMessageTipHelper.ShowInfoTip(this, "已开始后台下载");
-            // Downloads go to the application folder and continue in the background after this
-            // returns.
-            var path = Application.StartupPath;
+            // Downloads go to the folder chosen in the settings and continue in the background
+            // after this returns.
+            var path = MusicHelper.Path;
             var mh = new MusicHelper(music);
             mh.DownLoadAsync(path, notify);
 
@@ -324,7 +325,7 @@ namespace SunnyMusic
                 return;
             try
             {
-                if (!Playing)
+                if (Playing)
                 {
                     player.Ctlcontrols.pause();
 
@@ -979,6 +980,297 @@ namespace SunnyMusic
             var frm = new FrmLrcEditor(CurrentMusic);
             frm.MyParent = this;
             frm.Show();
+        }
+        /// <summary>
+        /// 批量下载
+        /// </summary>
+        public void Download(List<Model.Music> list)
+        {
+            foreach (var m in list)
+            {
+                Download(m);
+            }
+        }
+
+        /// <summary>
+        /// 发现音乐:解析磁贴Tag中的网易云歌单
+        /// </summary>
+        private void btnSearchCollection(object sender, EventArgs e)
+        {
+            if (bgwSearch.IsBusy)
+            {
+                UIMessageTip.ShowError("当前有任务正在进行中");
+                return;
+            }
+            txtWord.Text = "@" + (sender as Control).Tag;
+            txtWord.ForeColor = Color.FromArgb(48, 48, 48);
+            tabControl.SelectedIndex = 0;
+            pn = 1;
+            var args = new SearchArgs(txtWord.Text, pn, true);
+            args.Source = "wy";
+            bgwSearch.RunWorkerAsync(args);
+        }
+
+        private void dgvMusic_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // The menu items read CurrentRow, so the right-clicked row becomes current first.
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+            {
+                dgvMusic.CurrentCell = dgvMusic.Rows[e.RowIndex].Cells[Math.Max(e.ColumnIndex, 0)];
+                menuMusic.Show(Cursor.Position);
+            }
+        }
+
+        private void dgvMusic_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (!bgwPlay.IsBusy)
+                bgwPlay.RunWorkerAsync(dgvMusic);
+            else
+                UIMessageTip.ShowError("当前有任务正在进行中");
+        }
+
+        private void playList_ItemDoubleClick(object sender, EventArgs e)
+        {
+            if (!bgwPlay.IsBusy)
+                bgwPlay.RunWorkerAsync(sender);
+            else
+                UIMessageTip.ShowError("当前有任务正在进行中");
+        }
+
+        private void txtWord_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Once btnSearch is the AcceptButton the form takes Enter before KeyDown, so this
+            // searches only when it is not.
+            if (e.KeyCode == Keys.Enter)
+                btnSearch_Click(sender, e);
+        }
+
+        private void 搜索艺术家ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (dgvMusic.CurrentRow == null)
+            {
+                UIMessageTip.ShowError("您未选择任何歌曲");
+                return;
+            }
+            var m = Model.Music.FromDataGridView((dgvMusic.CurrentRow as DataGridViewRow));
+            txtWord.Text = m.Artist;
+
+            if (!bgwSearch.IsBusy)
+            {
+                pn = 1;
+                var args = new SearchArgs(m.Artist, pn, true);
+                var ms = (MusicSource)cboSource.SelectedItem;
+                args.Source = ms.Value;
+                bgwSearch.RunWorkerAsync(args);
+            }
+            else
+                UIMessageTip.ShowError("当前有任务正在进行中");
+        }
+
+        private void 刷新toolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentMusic == null)
+                return;
+            if (!bgwRefresh.IsBusy)
+                bgwRefresh.RunWorkerAsync();
+            else
+                UIMessageTip.ShowError("当前有任务正在进行中");
+        }
+
+        /// <summary>
+        /// 收藏/取消收藏
+        /// </summary>
+        public void btnLove_Click(object sender, EventArgs e)
+        {
+            var m = CurrentMusic;
+            if (m == null)
+                return;
+            m.Love = !m.Love;
+            if (!m.Love)
+                lstLove.Items.Remove(m);
+            else if (!lstLove.Items.Contains(m))
+                lstLove.Items.Add(m);
+            Image image = m.Love ? Properties.Resources.love : Properties.Resources.unlove;
+            btnLove.BackgroundImage = image;
+            MiniPlayer.btnLove.BackgroundImage = image;
+        }
+
+        private void btnPlayMenu_MouseUp(object sender, MouseEventArgs e)
+        {
+            menuPlay.Show(btnPlayMenu, e.Location);
+        }
+
+        /// <summary>
+        /// 左键更换封面,右键保存封面
+        /// </summary>
+        private void picAlbum_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && CurrentMusic != null && openPic.ShowDialog() == DialogResult.OK)
+            {
+                CurrentMusic.PicUrl = openPic.FileName;
+                LoadPic(CurrentMusic);
+            }
+            else if (e.Button == MouseButtons.Right && savePic.ShowDialog() == DialogResult.OK)
+            {
+                picAlbum.BackgroundImage.Save(savePic.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+        }
+
+        private void picMusic_Click(object sender, EventArgs e)
+        {
+            tabControl.SelectedTab = 正在播放;
+        }
+
+        /// <summary>
+        /// 播放列表中选中的歌曲移动step位
+        /// </summary>
+        private void MoveSelected(int step)
+        {
+            int i = playList.SelectedIndex, j = i + step;
+            if (i < 0 || j < 0 || j >= playList.Items.Count)
+                return;
+            var m = playList.Items[i];
+            playList.Items.RemoveAt(i);
+            playList.Items.Insert(j, m);
+            playList.SelectedIndex = j;
+        }
+
+        private void btnUp_Click(object sender, EventArgs e)
+        {
+            MoveSelected(-1);
+        }
+
+        private void btnDown_Click(object sender, EventArgs e)
+        {
+            MoveSelected(1);
+        }
+
+        private void btnRemove_Click(object sender, EventArgs e)
+        {
+            btnDeleteList_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 应用设置
+        /// </summary>
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            SaveSettings();
+            LoadSettings();
+            UIMessageTipHelper.ShowSuccessTip(this, "设置已应用");
+        }
+
+        private void chk在线解析_ValueChanged(object sender, bool value)
+        {
+            MusicHelper.Online = value;
+            MusicHelper.Ip = txtIp.Text;
+            LoadSources();
+        }
+
+        private void chk问候语_ValueChanged(object sender, bool value)
+        {
+        }
+
+        private void cboTheme_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Style = (UIStyle)cbo主题.SelectedItem;
+            MiniPlayer.Style = Style;
+        }
+
+        private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void 导入歌词toolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentMusic == null || openLrc.ShowDialog() != DialogResult.OK)
+                return;
+            var lrc = Lyric.FromFile(openLrc.FileName, Encoding.Default);
+            CurrentMusic.Lrc = lrc.Export;
+            LoadLrc(lrc);
+        }
+
+        private void 保存歌词ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentLrc == null || saveLrc.ShowDialog() != DialogResult.OK)
+                return;
+            // FilterIndex is 1-based and follows the saveLrc filter order: 1 is lrc, 2 is txt.
+            switch (saveLrc.FilterIndex)
+            {
+                case 1:
+                    CurrentLrc.Save(saveLrc.FileName, Encoding.Default);
+                    break;
+                case 2:
+                    CurrentLrc.SaveText(saveLrc.FileName, Encoding.Default);
+                    break;
+            }
+        }
+
+        private void lRCToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentLrc != null)
+                Clipboard.SetText(CurrentLrc.Export);
+        }
+
+        private void tXTToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentLrc != null)
+                Clipboard.SetText(string.Join(Environment.NewLine, CurrentLrc.Words.ConvertAll(w => w.Text)));
+        }
+
+        private void 复制歌曲地址ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentMusic == null)
+                return;
+            Clipboard.SetText(CurrentMusic.Url);
+            UIMessageTipHelper.ShowSuccessTip(this, "已复制歌曲地址");
+        }
+
+        private void 复制歌曲信息ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var m = CurrentMusic;
+            if (m == null)
+                return;
+            Clipboard.SetText($"{m.Name}\n{m.Artist}\n{m.Album}");
+            UIMessageTipHelper.ShowSuccessTip(this, "已复制歌曲信息");
+        }
+
+        /// <summary>
+        /// 歌曲地址的二维码,保存为图片
+        /// </summary>
+        private void 生成二维码ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentMusic == null || savePic.ShowDialog() != DialogResult.OK)
+                return;
+            using (var data = new QRCoder.QRCodeGenerator().CreateQrCode(CurrentMusic.Url, QRCoder.QRCodeGenerator.ECCLevel.Q))
+            using (var img = new QRCoder.QRCode(data).GetGraphic(5))
+            {
+                img.Save(savePic.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+        }
+
+        private void FrmMain_BackColorChanged_1(object sender, EventArgs e)
+        {
+            // The designer raises this before the mini player exists.
+            if (MiniPlayer != null)
+                MiniPlayer.Style = Style;
+        }
+
+        private void FrmMain_Activated(object sender, EventArgs e)
+        {
+        }
+
+        private void FrmMain_LocationChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void FrmMain_VisibleChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            notify.Visible = false;
         }
     }
 }

@@ -1,5 +1,6 @@
+using BrameVik.Model;
 using Helper;
-using Model;
+using Model = BrameVik.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Win32Helper;
 
 namespace SunnyMusic
 {
@@ -282,6 +284,7 @@ namespace SunnyMusic
                 // Any failure in resolving, loading or playing is reported only as a tip and does
                 // not rethrow.
                 Sunny.UI.UIMessageTipHelper.ShowErrorTip(this, ex.Message);
+                IsBusy = false;
             }
         }
         private void LoadPic(object o)
@@ -425,7 +428,7 @@ namespace SunnyMusic
             cboSource.Items.Clear();
             // Only enabled sources are listed. In online mode a source needs web support,
             // otherwise it needs local support.
-            foreach (DAL.MusicSource item in DAL.Info.Sources)
+            foreach (MusicSource item in BrameVik.DAL.Info.Sources)
             {
                 if (item.Enabled)
                 {
@@ -560,6 +563,7 @@ namespace SunnyMusic
             chk问候语.Checked = SunnyMusic.Properties.Settings.Default.问候语;
             chk检查更新.Checked = SunnyMusic.Properties.Settings.Default.检查更新;
             txtIp.Text = SunnyMusic.Properties.Settings.Default.服务器地址;
+            MusicHelper.Ip = txtIp.Text;
             Opacity = SunnyMusic.Properties.Settings.Default.不透明度;
             chk边听边存.Checked = SunnyMusic.Properties.Settings.Default.边听边存;
             chk下载歌词.Checked = SunnyMusic.Properties.Settings.Default.下载歌词;

@@ -157,11 +157,20 @@ namespace BrameVik.Tests
         protected Form Modal(string handler, Action<Form> answer) => Modal(() => Call(handler), answer);
 
         /// <summary>Answers a file dialog with the file name.</summary>
-        protected void FileDialog(Action start, string file) => Modal(start, d =>
+        protected void FileDialog(Action start, string file)
         {
-            All(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
-            ((Button)d.AcceptButton).PerformClick();
-        });
+            // Mono's dialogs open in the folder last used, which an earlier test may have deleted.
+            Ui.Run(() =>
+            {
+                foreach (var f in frm.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Where(f => typeof(FileDialog).IsAssignableFrom(f.FieldType)))
+                    ((FileDialog)f.GetValue(frm)).InitialDirectory = Path.GetDirectoryName(file);
+            });
+            Modal(start, d =>
+            {
+                All(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+                d.BeginInvoke((Action)(() => ((Button)d.AcceptButton).PerformClick()));
+            });
+        }
 
         protected static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 

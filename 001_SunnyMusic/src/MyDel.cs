@@ -1,0 +1,4 @@
+namespace SunnyMusic
+{
+    public delegate void MyDel(BrameVik.Model.Music m);
+}
