@@ -29,6 +29,9 @@ namespace BrameVik.Tests
             {
                 if (server == null)
                 {
+                    // The server runs in this process and asks itself through the proxy for the service
+                    // pages: the client's and the server's requests share one connection limit here.
+                    System.Net.ServicePointManager.DefaultConnectionLimit = 64;
                     var s = new StandInServer.Server { Log = System.IO.TextWriter.Null };
                     s.Start(0);
                     server = s;
