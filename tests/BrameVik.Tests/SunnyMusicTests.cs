@@ -137,10 +137,9 @@ namespace BrameVik.Tests
         /// <summary>Waits until the song plays, the player reported it and its whole lyric is shown.</summary>
         protected Music WaitPlaying(Func<Music, bool> which)
         {
-            try { Ui.WaitUntil(() => frm.CurrentMusic != null && which(frm.CurrentMusic) && frm.player.URL == frm.CurrentMusic.Url
+            Ui.WaitUntil(() => frm.CurrentMusic != null && which(frm.CurrentMusic) && frm.player.URL == frm.CurrentMusic.Url
                 && frm.player.playState == WMPLib.WMPPlayState.wmppsPlaying && Get<TrackBar>("trcDur").Maximum == 180
-                && Get<ListBox>("lrcView").Items.Count == frm.CurrentMusic.GetLrc().Words.Count); }
-            catch (Exception) { File.AppendAllText("/tmp/sm/dbg.txt", Ui.Run(() => $"DBG {frm.CurrentMusic} {frm.CurrentMusic?.Album} url={frm.CurrentMusic?.Url} player={frm.player.URL} {frm.player.playState} max={Get<TrackBar>("trcDur").Maximum} lv={Get<ListBox>("lrcView").Items.Count} lrc={frm.CurrentMusic?.Lrc?.Length} online={MusicHelper.Online} open={string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + f.Text))}\n")); throw; }
+                && Get<ListBox>("lrcView").Items.Count == frm.CurrentMusic.GetLrc().Words.Count);
             return Current;
         }
 
@@ -171,12 +170,19 @@ namespace BrameVik.Tests
         /// <summary>Answers the file dialog that start shows with the file (the dialog opens in its folder).</summary>
         protected void FileDialog(FileDialog dialog, Action start, string file)
         {
+            // Mono's dialog first lists the folder it used last, making thumbnails of its pictures on a
+            // thread that can deadlock with the dialog; it starts in the file's folder instead.
+            var config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            Func<string, object[]> args = v => new object[] { "FileDialog", "LastFolder", v };
+            var last = config?.GetMethod("GetValue", new[] { typeof(string), typeof(string) }).Invoke(null, args(null).Take(2).ToArray());
+            config?.GetMethod("SetValue").Invoke(null, args(Path.GetDirectoryName(file)));
             Ui.Run(() => dialog.InitialDirectory = Path.GetDirectoryName(file));
             Modal(start, d =>
             {
                 All(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.GetFileName(file);
                 d.BeginInvoke((Action)(() => ((Button)d.AcceptButton).PerformClick()));
             });
+            if (last != null) config.GetMethod("SetValue").Invoke(null, args((string)last));
         }
 
         protected static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
@@ -250,6 +256,27 @@ namespace BrameVik.Tests
         }
 
         [Fact]
+        public void Menus_AndCoverOpenWhereClicked()
+        {
+            Search("去年夏天", "wy");
+            Call("dgvMusic_CellMouseDown", Grid, new DataGridViewCellMouseEventArgs(0, 2, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+            Ui.Run(() =>
+            {
+                Assert.Equal(2, Grid.CurrentRow.Index);
+                Assert.True(Get<ContextMenuStrip>("menuMusic").Visible);
+                Get<ContextMenuStrip>("menuMusic").Close();
+            });
+            Call("btnPlayMenu_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Run(() =>
+            {
+                Assert.True(frm.menuPlay.Visible);
+                frm.menuPlay.Close();
+            });
+            Call("picMusic_Click");
+            Assert.Equal(2, Ui.Run(() => Get<TabControl>("tabControl").SelectedIndex));
+        }
+
+        [Fact]
         public void Online_SearchesAndPlaysThroughTheService()
         {
             var log = new StringWriter();
@@ -292,6 +319,55 @@ namespace BrameVik.Tests
                 Call("playList_ItemDoubleClick", PlayList, EventArgs.Empty);
             });
             WaitPlaying(x => x.Album.EndsWith("Live"));
+        }
+
+        [Fact]
+        public void Play_AFailureEndsTheBusySign()
+        {
+            Ui.Run(() => frm.CurrentMusic = new Music { Source = "none", Id = "1", Name = "x", Artist = "y" });
+            Ui.WaitUntil(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "TipForm") && !Get<Control>("picLoading").Visible);
+        }
+
+        [Theory]
+        [InlineData(0.9, false)]
+        [InlineData(0.8, true)]
+        public void UnresolvedSong_SearchedElsewhereWithTheSetPrecision(double precision, bool found)
+        {
+            // 王小 against 王小明 and the same title: similarity 0.83.
+            Settings.Default.重新查找精确度 = precision;
+            Ui.Run(() =>
+            {
+                PlayList.Items.Add(new Music { Source = "wy", Id = "404", Name = "去年夏天", Artist = "王小" });
+                PlayList.SelectedIndex = 0;
+                Call("playList_ItemDoubleClick", PlayList, EventArgs.Empty);
+            });
+            if (found)
+                Assert.Equal("王小明", WaitPlaying(m => true).Artist);
+            else
+            {
+                Ui.WaitUntil(() => !Get<System.ComponentModel.BackgroundWorker>("bgwPlay").IsBusy);
+                Assert.Null(Current);
+            }
+        }
+
+        [Fact]
+        public void LocalVideo_PlaysInTheVideoWindow()
+        {
+            var video = new Music { PicId = "local", Url = "/tmp/clip.mp4", Name = "片段", Artist = "某人" };
+            Ui.Run(() =>
+            {
+                PlayList.Items.Add(video);
+                PlayList.SelectedIndex = 0;
+                Call("playList_ItemDoubleClick", PlayList, EventArgs.Empty);
+            });
+            Ui.WaitUntil(() => Application.OpenForms.OfType<FrmVideo>().Any());
+            Ui.Run(() =>
+            {
+                var v = Application.OpenForms.OfType<FrmVideo>().Single();
+                Assert.Equal("片段 - 某人", v.Text);
+                Assert.Equal(video.Url, F<AxWMPLib.AxWindowsMediaPlayer>(v, "player").URL);
+                v.Close();
+            });
         }
 
         [Fact]
