@@ -26,6 +26,12 @@ namespace BrameVik.Tests
         public void PlayList_UpDownRemove()
         {
             var list = PlayList3();
+            // ∧ ∨ × lie inside the list as designed (no font rescaling moves them out).
+            Assert.True(Ui.Run(() =>
+            {
+                Control pan = Get<Control>("panOrder"), remove = Get<Control>("btnRemove");
+                return PlayList.ClientRectangle.Contains(pan.Left + remove.Left + remove.Width / 2, pan.Top + remove.Top + remove.Height / 2);
+            }));
             Ui.Run(() => PlayList.SelectedIndex = 1);
             Click("btnUp");
             Assert.Equal(new[] { list[1], list[0], list[2] }, Ui.Run(() => PlayList.Items.Cast<Music>().ToArray()));

@@ -1,6 +1,7 @@
 // Stand-in for the Sunny.UI library (the NuGet id SunnyUI is not served here): UITabControl and
 // UITabControlMenu on a plain TabControl. The designers set owner drawing, so the tabs draw their own
-// captions, left to right also on tabs placed at the side.
+// captions, left to right also on tabs placed at the side. As in the designers, the pages fill all beside
+// (menu) or below the tabs, without TabControl's page border.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -8,6 +9,8 @@ namespace Sunny.UI
 {
     public class UITabControl : TabControl
     {
+        public override Rectangle DisplayRectangle => new Rectangle(0, ItemSize.Height, Width, Height - ItemSize.Height);
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             TabCaption.Draw(this, e, HorizontalAlignment.Center);
@@ -18,6 +21,8 @@ namespace Sunny.UI
     public class UITabControlMenu : TabControl
     {
         public HorizontalAlignment TextAlignment { get; set; } = HorizontalAlignment.Center;
+
+        public override Rectangle DisplayRectangle => new Rectangle(ItemSize.Height + 1, 0, Width - ItemSize.Height - 1, Height);
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
