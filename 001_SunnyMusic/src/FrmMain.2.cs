@@ -419,14 +419,13 @@ namespace SunnyMusic
                     // Lyric time is the position plus the file's own offset plus the user offset.
                     // Example: 30.0 + 0.5 + (-0.2) = 30.3.
                     var t = time + lrc.Offset + numOffset.Value;
-                    for (int i = 0; i < lrc.Words.Count; i++)
+                    for (int i = 0; i <= lrc.Words.Count; i++)
                     {
 
-                        if (lrc.Words[i].Time >= t)
+                        if (i == lrc.Words.Count || lrc.Words[i].Time >= t)
                         {
                             // Highlights the line before the first one not yet reached. Before the
-                            // first line this gives -1. Past the last line nothing matches and the
-                            // highlight stays where it was.
+                            // first line this gives -1; past the last line, the last line.
                             lrcView.SelectedIndex = i - 1;
                             MiniPlayer.lrcView.SelectedIndex = i - 1;
                             break;
@@ -543,7 +542,7 @@ namespace SunnyMusic
             // user confirms, and the edited file is read back.
             SavePlayList();
             // The Tag on the clicked button names the JSON file.
-            System.Diagnostics.Process.Start("notepad", $@"{Application.StartupPath}\{((sender as Control).Tag)}.json");
+            System.Diagnostics.Process.Start("notepad", $@"""{Application.StartupPath}\{((sender as Control).Tag)}.json""");
 
             UIMessageDialog.ShowInfoDialog(this, "推荐使用notepad++\n点击\"确定\"按钮以更新列表");
             LoadPlayList();

@@ -34,8 +34,14 @@ namespace Win32Helper
                     myRequest.ProtocolVersion = System.Net.HttpVersion.Version11;
                     System.Net.ServicePointManager.Expect100Continue = false;
                     myRequest.Timeout = HttpHelper.TimeOut == 0 ? 5000 : HttpHelper.TimeOut;
-                    System.Net.HttpWebResponse res = (System.Net.HttpWebResponse)myRequest.GetResponse();
-                    return System.Drawing.Image.FromStream(res.GetResponseStream());
+                    // GDI+ keeps the stream for the image's life: read it whole, so the response (and its connection) is freed.
+                    using (System.Net.HttpWebResponse res = (System.Net.HttpWebResponse)myRequest.GetResponse())
+                    {
+                        var ms = new System.IO.MemoryStream();
+                        res.GetResponseStream().CopyTo(ms);
+                        ms.Position = 0;
+                        return System.Drawing.Image.FromStream(ms);
+                    }
                 }
                 else
                 {

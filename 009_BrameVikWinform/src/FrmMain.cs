@@ -1176,9 +1176,9 @@ namespace BrameVik.Winform
                     var lrc = CurrentLrc;
                     // Lyric time is the position plus the file's own offset plus the user offset.
                     var t = time + lrc.Offset + numOffset.Value;
-                    for (int i = 0; i < lrc.Words.Count; i++)
+                    for (int i = 0; i <= lrc.Words.Count; i++)
                     {
-                        if (lrc.Words[i].Time >= t)
+                        if (i == lrc.Words.Count || lrc.Words[i].Time >= t)
                         {
                             lrcView.SelectedIndex = i - 1;
                             MiniPlayer.lrcView.SelectedIndex = i - 1;
@@ -1557,6 +1557,10 @@ namespace BrameVik.Winform
                 else
                     Show();
             }
+        }
+
+        private void 显示隐藏主界面ToolStripMenuItem_Click(object sender, MouseEventArgs e)
+        {
         }
 
         public void 显示隐藏主界面ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -405,8 +405,10 @@ namespace BrameVik.Tests
             Ui.Run(() => Press(frm, mode + "ToolStripMenuItem"));
             Assert.Equal(mode, frm.Mode);
             Ui.Run(() => frm.Duration = 178.8);
-            // At the end the next song (or, looping one song, the same one) starts from the beginning.
-            Ui.WaitUntil(() => frm.Duration < 3 && (next < 0 || frm.CurrentMusic.Equals(list[next])));
+            // At the end the next song (looping one song, the same one; shuffling, one of the list) plays on from the
+            // beginning; the player alone would stop there.
+            Ui.WaitUntil(() => frm.Duration < 3 && frm.player.playState == WMPLib.WMPPlayState.wmppsPlaying
+                && (next < 0 ? list.Contains(frm.CurrentMusic) : frm.CurrentMusic.Equals(list[next])));
         }
 
         [Fact]
@@ -438,6 +440,9 @@ namespace BrameVik.Tests
                 frm.lrcView_ItemClick(Get<ListBox>("lrcView"), EventArgs.Empty);
             });
             Assert.InRange(Position, 21, 23);
+            // Past the last line (27.5 s), the last line.
+            Ui.Run(() => frm.Duration = 30);
+            Ui.WaitUntil(() => Get<ListBox>("lrcView").SelectedIndex == 4 && frm.MiniPlayer.lrcView.SelectedIndex == 4);
         }
 
         [Fact]

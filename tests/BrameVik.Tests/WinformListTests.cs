@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrameVik.Model;
 using BrameVik.Winform;
@@ -119,9 +120,12 @@ namespace BrameVik.Tests
         [Fact]
         public void Tray_ShowHide_CloseToTrayOrAskFirst()
         {
-            Call("notify_MouseClick_1", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            // A double-click on the tray icon comes as a click (which hides) and a double-click (nothing more).
+            foreach (var e in new[] { "OnMouseClick", "OnMouseDoubleClick" })
+                Ui.Run(() => typeof(NotifyIcon).GetMethod(e, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(frm.notify, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) }));
             Assert.False(Ui.Run(() => frm.Visible));
-            Call("显示隐藏主界面ToolStripMenuItem_Click");
+            Ui.Run(() => Get<ToolStripMenuItem>("显示隐藏主界面ToolStripMenuItem").PerformClick());
             Assert.True(Ui.Run(() => frm.Visible));
 
             Ui.Run(() => { UserSettings.Current.退出到托盘 = true; frm.Close(); });

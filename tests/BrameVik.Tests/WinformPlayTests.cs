@@ -113,6 +113,9 @@ namespace BrameVik.Tests
 
             Assert.True(Blue(3));
             Assert.False(Blue(2));
+            // Past the last line (27.5 s), the last line.
+            Ui.Run(() => { frm.Duration = 30; Call("tmrLrc_Tick"); });
+            Assert.Equal((4, 4), Ui.Run(() => (lrc.SelectedIndex, frm.MiniPlayer.lrcView.SelectedIndex)));
         }
 
         /// <summary>Draws lyric line i into a bitmap and tells whether it came out in the highlight colour.</summary>

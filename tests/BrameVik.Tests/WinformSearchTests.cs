@@ -28,10 +28,13 @@ namespace BrameVik.Tests
             Assert.NotEmpty(Rows());
             Assert.All(Rows(), m => Assert.Equal("去年夏天", m.Name));
 
-            var rows = Search("去年夏天", "kw");
-            Assert.Equal(rows.Count, Searched("加载更多ToolStripMenuItem_Click_1").Count);
+            Ui.Run(() => UserSettings.Current.每页显示数量 = 2);
+            var rows = Search("王小明", "kw");
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(rows.Select(m => m.Name).Concat(new[] { "晴空" }), Searched("加载更多ToolStripMenuItem_Click_1").Select(m => m.Name));
             Assert.Equal(2, Ui.Run(() => frm.pn));
 
+            Ui.Run(() => UserSettings.Current.每页显示数量 = 30);
             Select(m => m.Artist == "王小明");
             rows = Searched("搜索艺术家ToolStripMenuItem_Click");
             Assert.Equal("王小明", Ui.Run(() => Get<Control>("txtWord").Text));

@@ -1,6 +1,6 @@
 // Stand-in for the Sunny.UI library (the NuGet id SunnyUI is not served here): ListBoxEx and UIListBox on
 // a plain ListBox. UIListBox raises ItemClick/ItemDoubleClick with itself as the sender when an item is
-// clicked, and ItemsCountChange after items are added or removed through its Items.
+// clicked, and ItemsCountChange after items are added or removed through its Items, on the list's own thread.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -65,46 +65,37 @@ namespace Sunny.UI
                 this.owner = owner;
             }
 
-            private void Changed() => owner.ItemsCountChange?.Invoke(owner, EventArgs.Empty);
+            /// <summary>
+            /// Makes a change on the list's own thread: the forms also fill their lists from worker threads,
+            /// which Mono's X11 list cannot take (scrolling there waits for an event its own thread takes).
+            /// </summary>
+            private void Change(Action change)
+            {
+                int count = Count;
+                if (owner.InvokeRequired)
+                    owner.Invoke(change);
+                else
+                    change();
+                if (Count != count)
+                    owner.ItemsCountChange?.Invoke(owner, EventArgs.Empty);
+            }
 
             public new int Add(object item)
             {
-                int i = base.Add(item);
-                Changed();
+                int i = -1;
+                Change(() => i = base.Add(item));
                 return i;
             }
 
-            public new void AddRange(object[] items)
-            {
-                base.AddRange(items);
-                Changed();
-            }
+            public new void AddRange(object[] items) => Change(() => base.AddRange(items));
 
-            public new void Insert(int index, object item)
-            {
-                base.Insert(index, item);
-                Changed();
-            }
+            public new void Insert(int index, object item) => Change(() => base.Insert(index, item));
 
-            public new void Remove(object value)
-            {
-                int count = Count;
-                base.Remove(value);
-                if (Count != count)
-                    Changed();
-            }
+            public new void Remove(object value) => Change(() => base.Remove(value));
 
-            public new void RemoveAt(int index)
-            {
-                base.RemoveAt(index);
-                Changed();
-            }
+            public new void RemoveAt(int index) => Change(() => base.RemoveAt(index));
 
-            public new void Clear()
-            {
-                base.Clear();
-                Changed();
-            }
+            public new void Clear() => Change(() => base.Clear());
         }
     }
 }
