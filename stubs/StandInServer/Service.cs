@@ -1,6 +1,7 @@
 // Stand-in for the BrameVik web service at its own address: sources/search/getdata/research.aspx do
 // their work through BrameVik.BLL (whose requests come back to this server as proxy), regist/user.aspx
-// are a plain sign-in stand-in, sendreport.aspx keeps the reports, demo.aspx answers the server check,
+// are a plain sign-in stand-in, sendreport.aspx keeps each report through BrameVik.BLL.ErrReportBLL (the
+// ErrReportDB store of App.config, the SQL Server stand-in stubs/SqlServer), demo.aspx answers the server check,
 // update.txt/update.aspx give the versions list (versions.json), and the song, cover and update files.
 using System;
 using System.Collections.Generic;
@@ -12,6 +13,7 @@ using System.Text;
 using BrameVik.Model;
 using BrameVik.Model.Exceptions;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace StandInServer
 {
@@ -20,9 +22,6 @@ namespace StandInServer
         readonly Catalogue cat;
         readonly string self, folder;
         readonly Dictionary<string, User> users = new Dictionary<string, User>();
-
-        /// <summary>The posted error reports (the "json" field of sendreport.aspx), oldest first.</summary>
-        public List<string> Reports { get; } = new List<string>();
 
         public Service(Catalogue cat, string self, string folder)
         {
@@ -54,8 +53,9 @@ namespace StandInServer
                             if (users.TryGetValue(r.Arg("apikey"), out var u)) return Json(u);
                         throw new KeyNotFoundException("没有这个用户: " + r.Arg("apikey"));
                     case "sendreport.aspx":
-                        lock (Reports) Reports.Add(r.Form()["json"] ?? Encoding.UTF8.GetString(r.Body));
-                        return Response.Text("true");
+                        var ex = JObject.Parse(r.Form()["json"] ?? Encoding.UTF8.GetString(r.Body));
+                        var report = new ErrReport { Id = Guid.NewGuid().ToString("N"), ClassName = (string)ex["ClassName"], Message = (string)ex["Message"], Time = DateTime.Now, Detail = ex.ToObject<Exception>() };
+                        return Response.Text(BrameVik.BLL.ErrReportBLL.Add(report) ? "true" : "false");
                     case "demo.aspx": return Response.Text("200");
                     case "update.txt":
                     case "update.aspx": return Json(Versions());

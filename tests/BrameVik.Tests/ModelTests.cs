@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -114,12 +113,24 @@ namespace BrameVik.Tests
         }
 
         [Fact]
-        public void UserAndErrorReportBllReachTheirSqlServerStores()
+        public void UserBllRefuses_ErrorReportBllKeepsReportsInSqlServer()
         {
             var e = Assert.Throws<NotImplementedException>(() => UserBLL.Exists("1"));
             Assert.Equal("该功能未开放", e.Message);
-            // No SQL Server runs here: the report gets as far as opening the connection.
-            Assert.ThrowsAny<SqlException>(() => ErrReportBLL.Add(new ErrReport { Id = "1", Time = DateTime.Now, Detail = new Exception("x") }));
+
+            StandIn.Start();
+            string older = Guid.NewGuid().ToString("N"), newer = Guid.NewGuid().ToString("N");
+            Assert.True(ErrReportBLL.Add(new ErrReport { Id = older, ClassName = "System.Exception", Message = "旧", Time = new DateTime(2020, 1, 1, 8, 0, 0), Detail = new Exception("旧的错误") }));
+            Assert.True(ErrReportBLL.Add(new ErrReport { Id = newer, ClassName = "System.IO.IOException", Message = "新", Time = new DateTime(2020, 1, 1, 9, 0, 0), Detail = new IOException("新的错误") }));
+            var ids = ErrReportBLL.Quary().Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Id"]).ToList();
+            Assert.True(ids.IndexOf(newer) >= 0 && ids.IndexOf(newer) < ids.IndexOf(older));
+            Assert.Equal("新的错误", ErrReportBLL.GetModelById(newer).Message);
+
+            Assert.True(ErrReportBLL.Delete(older));
+            Assert.False(ErrReportBLL.Delete(older));
+            var after = ErrReportBLL.Quary();
+            Assert.Equal(ids.Count - 1, after.Rows.Count);
+            Assert.DoesNotContain(after.Rows.Cast<System.Data.DataRow>(), r => (string)r["Id"] == older);
         }
     }
 }

@@ -100,7 +100,7 @@ namespace BrameVik.Tests
         public void SendReport_KeepsTheReport()
         {
             Assert.True(Ex.SendReport(new InvalidOperationException("播放失败 42")));
-            Assert.Contains("播放失败 42", StandIn.Server.Service.Reports.Last());
+            Assert.Equal("播放失败 42", StandIn.Reports().First());
             Ex.Address = "http://127.0.0.1:1";
             Assert.False(Ex.SendReport(new Exception("x")));
         }

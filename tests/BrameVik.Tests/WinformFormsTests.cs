@@ -120,22 +120,19 @@ namespace BrameVik.Tests
         [Fact]
         public void ErrorWindow_SendsReport_ByButtonOrByItself_StartupFailureShownOnce()
         {
-            var reports = StandIn.Server.Service.Reports;
-            int n = reports.Count;
             var ex = Dialog(() => new FrmEx { Ex = new InvalidOperationException("测试错误一") }.ShowDialog());
             Assert.Contains(Ui.Run(() => All(ex).ToList()), c => c.Text == "测试错误一");
             Ui.Run(() => Press(ex, "发送错误报告"));
             Ui.WaitUntil(() => All(ex).Any(c => c.Text == "错误报告已发送,谢谢!"));
             Close(ex, "确定");
-            Assert.Contains("测试错误一", reports[n]);
+            Assert.Contains("测试错误一", StandIn.Reports());
 
             Ui.Run(() => UserSettings.Current.加入用户体验改进计划 = true);
             MusicHelper.Tag = new Exception("测试错误二");
             ex = Dialog("FrmMain_Activated");
             Assert.Null(MusicHelper.Tag);
-            Ui.WaitUntil(() => reports.Count == n + 2);
+            Ui.WaitUntil(() => StandIn.Reports().Contains("测试错误二"));
             Close(ex, "确定");
-            Assert.Contains("测试错误二", reports[n + 1]);
         }
 
         [Fact]
