@@ -307,7 +307,7 @@ namespace BrameVik.Tests
             Assert.StartsWith(StandIn.Address + "/media/wy/", m.Url);
             Assert.Equal(new[] { "去年夏天 / 王小明", "还记得去年夏天的风", "吹过海边的小镇", "我们说好不分离", "时间却走得太急" },
                 Ui.Run(() => Get<ListBox>("lrcView").Items.Cast<LrcWord>().Select(w => w.Text).ToArray()));
-            Assert.Contains(m, Ui.Run(() => PlayList.Items.Cast<Music>().ToList()));
+            Ui.WaitUntil(() => PlayList.Items.Contains(m));
             // The cover (120 px) replaces the logo.
             Ui.WaitUntil(() => Get<PictureBox>("picAlbum").BackgroundImage?.Width == 120 && frm.MiniPlayer.picSong.BackgroundImage?.Width == 120);
 

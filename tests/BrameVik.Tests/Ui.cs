@@ -39,6 +39,9 @@ namespace BrameVik.Tests
                     }
                     host = f;
                     ready.Set();
+                    // An exception in a window's own message (Mono's painting, say) is reported and the loop goes on:
+                    // without a handler Mono ends this thread's loop, or the process when it comes twice.
+                    Application.ThreadException += (s, e) => Console.Error.WriteLine("UI thread: " + e.Exception);
                     Application.Run();
                 });
                 t.SetApartmentState(ApartmentState.STA);

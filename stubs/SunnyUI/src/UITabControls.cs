@@ -2,6 +2,7 @@
 // UITabControlMenu on a plain TabControl. The designers set owner drawing, so the tabs draw their own
 // captions, left to right also on tabs placed at the side. As in the designers, the pages fill all beside
 // (menu) or below the tabs, without TabControl's page border.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,7 +10,7 @@ namespace Sunny.UI
 {
     public class UITabControl : TabControl
     {
-        public override Rectangle DisplayRectangle => new Rectangle(0, ItemSize.Height, Width, Height - ItemSize.Height);
+        public override Rectangle DisplayRectangle => new Rectangle(0, ItemSize.Height, Width, Math.Max(0, Height - ItemSize.Height));
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
@@ -22,7 +23,7 @@ namespace Sunny.UI
     {
         public HorizontalAlignment TextAlignment { get; set; } = HorizontalAlignment.Center;
 
-        public override Rectangle DisplayRectangle => new Rectangle(ItemSize.Height + 1, 0, Width - ItemSize.Height - 1, Height);
+        public override Rectangle DisplayRectangle => new Rectangle(ItemSize.Height + 1, 0, Math.Max(0, Width - ItemSize.Height - 1), Height);
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
