@@ -27,7 +27,7 @@ namespace Sunny.UI
             const int box = 13;
             ControlPaint.DrawCheckBox(e.Graphics, (Padding.Left - box) / 2, (Height - box) / 2, box, box,
                 (Checked ? ButtonState.Checked : ButtonState.Normal) | (Enabled ? 0 : ButtonState.Inactive));
-            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(Padding.Left, 0, Width - Padding.Left, Height),
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(Padding.Left, 0, System.Math.Max(0, Width - Padding.Left), Height),
                 Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
         }
 

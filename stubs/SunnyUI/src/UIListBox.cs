@@ -1,6 +1,7 @@
 // Stand-in for the Sunny.UI library (the NuGet id SunnyUI is not served here): ListBoxEx and UIListBox on
 // a plain ListBox. UIListBox raises ItemClick/ItemDoubleClick with itself as the sender when an item is
-// clicked, and ItemsCountChange after items are added or removed through its Items, on the list's own thread.
+// clicked, and ItemsCountChange after items are added or removed through its Items; items changed from
+// another thread are changed on the list's own thread.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
