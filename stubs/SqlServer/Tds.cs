@@ -8,11 +8,10 @@ using System.Text;
 
 namespace SqlServer
 {
-    /// <summary>A message from the client: its packet type, the status bits of its first packet, its payload.</summary>
+    /// <summary>A message from the client: its packet type and its payload.</summary>
     public class Message
     {
         public byte Type { get; set; }
-        public byte Status { get; set; }
         public byte[] Data { get; set; }
 
         /// <summary>Reads one message, null when the client has closed the connection.</summary>
@@ -26,7 +25,7 @@ namespace SqlServer
                 if (!Fill(s, header)) return null;
                 var payload = new byte[((header[2] << 8) | header[3]) - 8];
                 if (!Fill(s, payload)) return null;
-                if (m == null) m = new Message { Type = header[0], Status = header[1] };
+                if (m == null) m = new Message { Type = header[0] };
                 data.Write(payload, 0, payload.Length);
             } while ((header[1] & 0x01) == 0);
             m.Data = data.ToArray();
