@@ -55,7 +55,7 @@ namespace BrameVik.Tests
 
         [Theory]
         [InlineData("wy", "472975571", "去年夏天,晴空,旧时光,Morning Light,城南花开")]
-        [InlineData("kg", "546903", "去年夏天,晴空,海边的风,Morning Light,城南花开")]
+        [InlineData("kg", "546903", "去年夏天,晴空,海边的风,Morning Light,城南花开,晴空&海风-Mix")]
         [InlineData("qq", "7256912512", "去年夏天,海边的风,Paper Boats,晚风")]
         public void SearchCollection_ReadsEverySong(string source, string id, string names)
         {

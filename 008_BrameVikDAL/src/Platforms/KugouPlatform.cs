@@ -15,7 +15,7 @@ namespace BrameVik.DAL.Platforms
         {
             List<Music> o = new List<Music>();
             //获取Json数据
-            var txt = HttpHelper.Get($"http://mobilecdn.kugou.com/api/v3/search/song?format=jsonp&keyword={word}&page={page}&pagesize={num}&showtype=1");
+            var txt = HttpHelper.Get($"http://mobilecdn.kugou.com/api/v3/search/song?format=jsonp&keyword={Uri.EscapeDataString(word)}&page={page}&pagesize={num}&showtype=1");
             //反序列化
             JObject jsonobj = (JObject)JsonConvert.DeserializeObject(txt.Trim('(', ')'));
             //判断搜索结果数量
@@ -94,11 +94,12 @@ namespace BrameVik.DAL.Platforms
             {
                 Music m = new Music();
                 m.Id = song["hash"].ToString();
-               // The '、' separator becomes ',' so multiple artists read as a list; a filename
-               // without '-' makes s[1] throw.
-               var s= song["filename"].ToString().Replace('、', ',').Split('-');
-                m.Artist = s[0].Trim();
-                m.Name = s[1].Trim();
+               // The '、' separator becomes ',' so multiple artists read as a list. Filenames look
+               // like "Artist - Title": only the first '-' splits, so a title containing '-' stays
+               // whole, and a filename without '-' is the title alone.
+               var s= song["filename"].ToString().Replace('、', ',').Split(new[] { '-' }, 2);
+                m.Artist = s.Length > 1 ? s[0].Trim() : "";
+                m.Name = s[s.Length - 1].Trim();
                 m.Album = song["remark"].ToString();
                 m.AlbumId = m.Id;
                 m.ToString();

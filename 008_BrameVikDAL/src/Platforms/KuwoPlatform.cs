@@ -15,7 +15,7 @@ namespace BrameVik.DAL.Platforms
             List<Music> o = new List<Music>();
 
             //获取网站源码
-            var sitecode = HttpHelper.Get($"http://search.kuwo.cn/r.s?client=kt&all={word}&pn={page-1}&rn={num}&ft=music&plat=pc&cluster=1&result=json&rformat=json&ver=mbox&show_copyright_off=1&vipver=MUSIC_8.1.2.0_W4&encoding=utf8");
+            var sitecode = HttpHelper.Get($"http://search.kuwo.cn/r.s?client=kt&all={Uri.EscapeDataString(word)}&pn={page-1}&rn={num}&ft=music&plat=pc&cluster=1&result=json&rformat=json&ver=mbox&show_copyright_off=1&vipver=MUSIC_8.1.2.0_W4&encoding=utf8");
             //提取源码中的数据
             var items = StringEx.GetMiddleTextMultiple(sitecode, "{'AA",  "tpay");
             //遍历数据

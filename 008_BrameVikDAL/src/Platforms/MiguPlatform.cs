@@ -15,7 +15,7 @@ namespace BrameVik.DAL.Platforms
         {
             List<Music> o = new List<Music>();
             //获取
-            var t=HttpHelper.Get($"http://searchnode.example:5000/v1/migu/search?key={word}&offset={page}&limit={num}");
+            var t=HttpHelper.Get($"http://searchnode.example:5000/v1/migu/search?key={Uri.EscapeDataString(word)}&offset={page}&limit={num}");
             JObject j =JObject.Parse( t);
             foreach (var song in j["musics"])
             {

@@ -27,7 +27,7 @@ namespace BrameVik.DAL.Platforms
             // per page.
             var result = Helper.HttpHelper.Get(string.Format(
                 "http://music-api.example/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count={0}&source=netease&pages={1}&name={2}",
-                num, page, word));
+                num, page, Uri.EscapeDataString(word)));
             // Groups are id, name, first artist, album, pic_id and lyric_id; the regex depends on
             // the exact key order and quoting of the response, so songs whose fields differ are
             // silently skipped.

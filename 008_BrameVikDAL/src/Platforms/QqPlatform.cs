@@ -14,7 +14,7 @@ namespace BrameVik.DAL.Platforms
         {
             List<Music> o = new List<Music>();
             //获取网站源码
-            var sitecode = HttpHelper.Get($"https://tunesearch.example/y/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count={num}&source=tencent&pages={page}&name={word}");
+            var sitecode = HttpHelper.Get($"https://tunesearch.example/y/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count={num}&source=tencent&pages={page}&name={Uri.EscapeDataString(word)}");
             //提取源码中的数据
             var items = StringEx.GetMiddleTextMultiple(sitecode, "{\"", "\"}");
             //遍历数据

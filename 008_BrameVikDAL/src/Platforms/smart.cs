@@ -26,7 +26,7 @@ namespace BrameVik.DAL.Platforms
             {
                 // The search engine sometimes serves a verification page; the request is retried
                 // up to 100 times before giving up.
-                sitecode = HttpHelper.Get("https://www.baidu.com/s?&wd=" + word);
+                sitecode = HttpHelper.Get("https://www.baidu.com/s?&wd=" + Uri.EscapeDataString(word));
                 if (!sitecode.Contains("百度安全验证"))
                 {
                     break;
