@@ -57,8 +57,8 @@ namespace BLL
             //如果词为空，则直接返回空
             if (string.IsNullOrEmpty(word.Trim()))
                 return list;
-            //如果带有@则直接判断是ID
-            if (word.Contains("@"))
+            //如果以@开头则直接判断是ID
+            if (word.StartsWith("@"))
                 list = SearchCollection(word.Substring(1, word.Length - 1));
             else
                 list = Source.Search(word, page, num);

@@ -25,7 +25,7 @@ namespace Win32Helper
                 {
                     return url.Base64ToObject() as System.Drawing.Image;
                 }
-                else if (url.Contains("http"))
+                else if (url.StartsWith("http"))
                 {
                     HttpHelper.SetSSL();
                     System.Net.HttpWebRequest myRequest = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(url);

@@ -42,9 +42,9 @@ namespace BrameVik.BLL
 			#region 由Word搜索
 			if (string.IsNullOrEmpty(word.Trim()))
 				return ls;
-			// Any "@" anywhere in the word switches to collection search and drops the first
-			// character, so "a@b" searches collection "@b"; page and num are ignored there.
-			ls = word.Contains("@") ? SearchCollection(source, word.Substring(1, word.Length - 1)) : mp.Search(word, page, num);
+			// A word starting with "@" is a collection id: the "@" is dropped and page and num are
+			// ignored there. Any other word is a keyword search.
+			ls = word.StartsWith("@") ? SearchCollection(source, word.Substring(1, word.Length - 1)) : mp.Search(word, page, num);
 			#endregion
 
 			return ls;
