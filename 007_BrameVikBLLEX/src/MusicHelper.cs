@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using BrameVik.Model;
 using BrameVik.BLL;
@@ -35,10 +36,9 @@ namespace BrameVik.BLLEX
             if (Online)
             {
                 string jsons = HttpHelper.Get(string.Format("{0}/sources.aspx", Address), null);
-                // The service reports failures as a serialized exception in the body. Any reply
-                // that contains "Exception" is deserialized and rethrown, so a valid list whose
-                // text holds that word also ends up here.
-                if (jsons.Contains("Exception")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
+                // The service reports failures as a serialized exception in the body, an object
+                // that starts with its ClassName; such a reply is deserialized and rethrown.
+                if (jsons.Contains("{\"ClassName\":")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
                 // A reply without "Value" is taken to be an error message and is thrown as it
                 // stands.
                 if (!jsons.Contains("Value")) throw new System.Exception(jsons);
@@ -67,16 +67,14 @@ namespace BrameVik.BLLEX
             string jsons;
             if (Online)
             {
-                // Search words are put into the query string without escaping, so a word
-                // containing '&' or '=' splits into other parameters.
+                // The word is escaped, so '&', '+', '#' or '=' in it reach the service as written.
                 jsons = HttpHelper.Get(string.Format("{0}/search.aspx?source={1}&word={2}&page={3}&num={4}"
-                    , Address, source, word, page, num), null);
+                    , Address, source, Uri.EscapeDataString(word), page, num), null);
                 try
                 {
-                    if (jsons.Contains("Exception")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
-                    // An empty result "[]" has no "[{", so a search with no hits throws instead of
-                    // returning an empty list.
-                    if (!jsons.Contains("[{"))
+                    if (jsons.Contains("{\"ClassName\":")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
+                    // A result is a JSON array; an empty one "[]" is a search with no hits.
+                    if (!jsons.Contains("["))
                     {
                         throw new Exception(jsons);
                     }
@@ -96,10 +94,10 @@ namespace BrameVik.BLLEX
         public static Music GetData(string pams)
         {
             // Two adjacent separators mean an empty field; a space is put between them so that
-            // Trim('&') and Split keep the field positions. For "kw&1&&Sun&Album", the artist
-            // becomes " " and the album stays fifth.
+            // TrimStart('&') and Split keep the field positions. For "kw&1&&Sun&Album", the artist
+            // becomes " " and the album stays fifth; a trailing separator leaves an empty last field.
             pams = pams.Replace("&&", "& &");
-            string[] ps = pams.Trim('&').Split('&');
+            string[] ps = pams.TrimStart('&').Split('&');
             Music m = new Music();
             m.Source = ps[0];
             m.Id = ps[1];
@@ -121,10 +119,10 @@ namespace BrameVik.BLLEX
             if (Online)
             {
                 jsons = HttpHelper.Get(string.Format("{0}/getdata.aspx?source={1}&id={2}&name={3}&artist={4}&album={5}&albumid={6}&type=all&redirect=0"
-                    , Address, m.Source, m.Id, m.Name, m.Artist, m.Album, m.AlbumId), null);
+                    , Address, m.Source, m.Id, Uri.EscapeDataString(m.Name ?? ""), Uri.EscapeDataString(m.Artist ?? ""), Uri.EscapeDataString(m.Album ?? ""), m.AlbumId), null);
                 try
                 {
-                    if (jsons.Contains("Exception")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
+                    if (jsons.Contains("{\"ClassName\":")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
                     // A reply is treated as a song only if it contains "Name". Any other text
                     // becomes the exception message.
                     if (!jsons.Contains("Name"))
@@ -152,13 +150,13 @@ namespace BrameVik.BLLEX
             string jsons;
             if (Online)
             {
-                // similar is formatted with the current culture, so a culture that uses a comma
-                // writes "0,75".
-                jsons = HttpHelper.Get(string.Format("{0}/research.aspx?artist={1}&name={2}&similar={3}&type={4}&redirect=0"
-                    , Address, m.Artist, m.Name, similar, type), null);
+                // similar is written with a decimal point whatever the culture, and the names are
+                // escaped.
+                jsons = HttpHelper.Get(string.Format(CultureInfo.InvariantCulture, "{0}/research.aspx?artist={1}&name={2}&similar={3}&type={4}&redirect=0"
+                    , Address, Uri.EscapeDataString(m.Artist ?? ""), Uri.EscapeDataString(m.Name ?? ""), similar, type), null);
                 try
                 {
-                    if (jsons.Contains("Exception")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
+                    if (jsons.Contains("{\"ClassName\":")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
                     if (!jsons.Contains("Name"))
                     {
                         throw new Exception(jsons);
@@ -193,7 +191,7 @@ namespace BrameVik.BLLEX
             string jsons = HttpHelper.Get(string.Format("{0}/regist.aspx", Address), null);
             try
             {
-                if (jsons.Contains("Exception")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
+                if (jsons.Contains("{\"ClassName\":")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
                 if (!jsons.Contains("Name"))
                 {
                     throw new Exception(jsons);
@@ -211,7 +209,7 @@ namespace BrameVik.BLLEX
             string jsons = HttpHelper.Get(string.Format("{0}/user.aspx?apikey={1}", Address, key), null);
             try
             {
-                if (jsons.Contains("Exception")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
+                if (jsons.Contains("{\"ClassName\":")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
                 if (!jsons.Contains("Name"))
                 {
                     throw new Exception(jsons);
@@ -246,7 +244,7 @@ namespace BrameVik.BLLEX
         public static List<VersionInfo> GetUpdate()
         {
             string jsons = HttpHelper.Get(string.Format("{0}/update.txt", Address), null);
-            if (jsons.Contains("Exception")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
+            if (jsons.Contains("{\"ClassName\":")) throw JsonConvert.DeserializeObject<System.Exception>(jsons);
             // The update list must be a JSON array. Any other reply is thrown as its text.
             if (!jsons.Contains("["))
             {

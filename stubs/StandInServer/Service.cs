@@ -45,7 +45,7 @@ namespace StandInServer
                         return Json(BrameVik.BLL.MusicHelper.Search(r.Arg("source", null), r.Arg("word", null), Int(r.Arg("page"), 1), Int(r.Arg("num"), 30)));
                     case "getdata.aspx": return GetData(r);
                     case "research.aspx":
-                        var similar = double.TryParse(r.Arg("similar").Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0.75;
+                        var similar = double.TryParse(r.Arg("similar"), NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0.75;
                         return Json(BrameVik.BLL.MusicHelper.ReSearch(r.Arg("artist"), r.Arg("name"), similar, r.Arg("type", "all")));
                     case "regist.aspx": return Regist();
                     case "user.aspx":

@@ -45,6 +45,8 @@ namespace BrameVik.Tests
             Assert.Equal(list, Ex.Search("kg&陈默&1&30"));
             Assert.Equal(new[] { "晚风" }, Ex.Search("kg&陈默&2&1").Select(m => m.Name));
             Assert.Equal(3, Ex.Search("wy", "@19723756").Count);
+            Assert.Empty(Ex.Search("wy", "没有这首歌"));
+            Assert.Equal(new[] { "晴空&海风-Mix" }, Ex.Search("kg", "晴空&海风-Mix").Select(m => m.Name));
         }
 
         [Theory]
@@ -60,6 +62,8 @@ namespace BrameVik.Tests
             var k = Ex.GetData("kw&80401&城南花开&陈默&城南");
             Assert.Equal(("城南花开", StandIn.Address + "/media/kw/80401.mp3"), (k.Name, k.Url));
             Assert.Contains("你说过会回来", k.Lrc);
+            var amp = Ex.GetData(new Music { Source = "kg", Id = "5A1C0E9B7D3F42A8B6E1C4D7F9A2B3C5", Name = "晴空&海风-Mix", Artist = "林夕月", Album = "潮汐" });
+            Assert.Equal(("晴空&海风-Mix", StandIn.Address + "/media/kg/5A1C0E9B7D3F42A8B6E1C4D7F9A2B3C5.mp3"), (amp.Name, amp.Url));
         }
 
         [Theory]
@@ -75,13 +79,23 @@ namespace BrameVik.Tests
             Assert.NotEmpty(b.Url);
             var e = Record.Exception(() => Ex.ReSearch("赵一鸣", "晴空"));
             Assert.Contains("未能找到你想要的歌曲资源", e.Message);
+            // 王小 against 王小明 is 0.83 alike: below 0.9 also where the decimal separator is a comma.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Contains("未能找到你想要的歌曲资源", Record.Exception(() => Ex.ReSearch("王小", "去年夏天", 0.9))?.Message);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
         public void Online_ServiceFailure_IsRethrown()
         {
             Ex.Online = true;
-            Assert.Contains("[]", Assert.Throws<Exception>(() => Ex.Search("wy", "没有这首歌")).Message);
             Assert.Throws<Exception>(() => Ex.GetData("mg&0&x&y&z&1"));
         }
 
