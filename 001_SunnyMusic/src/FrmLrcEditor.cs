@@ -150,7 +150,8 @@ namespace SunnyMusic
         /// <summary>
         /// While playback runs, moving the selection stamps the newly selected line with the
         /// current playback position. Stepping with the next-line key therefore times each line as
-        /// it is reached. While paused, the selection moves and no time changes.
+        /// it is reached. While paused, the selection moves and no time changes. Either way the
+        /// edit box shows the selected line.
         /// </summary>
         private void lrcView_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -163,17 +164,24 @@ namespace SunnyMusic
                 this.CurrentWord = w;
 
             }
+            else if (lrcView.SelectedItem != null)
+            {
+                this.CurrentWord = (LrcWord)lrcView.SelectedItem;
+            }
         }
 
         private void txtCurrentWord_TextChanged(object sender, EventArgs e)
         {
-            // After any edit, Enter commits through btnOk.
+            // After any edit, btnOk (disabled until then) and Enter commit it.
+            btnOk.Enabled = true;
             this.AcceptButton = btnOk;
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            lrcView.SelectedItem = LrcWord.Parse(this.txtCurrentWord.Text);
+            // The edited line replaces the selected one in place.
+            if (lrcView.SelectedIndex >= 0)
+                lrcView.Items[lrcView.SelectedIndex] = LrcWord.Parse(this.txtCurrentWord.Text);
         }
 
         private void tmrLrc_Tick(object sender, EventArgs e)

@@ -91,7 +91,7 @@ namespace SunnyMusic
 
         private void bgwPlay_DoWork(object sender, DoWorkEventArgs e)
         {
-            IsBusy = true;
+            UI(() => IsBusy = true);
             try
             {
                 Model.Music m = null;
@@ -104,7 +104,8 @@ namespace SunnyMusic
                 }
                 else
                 {
-                    CurrentMusic = m;
+                    // The setter changes the controls, so it runs on the UI thread.
+                    UI(() => CurrentMusic = m);
                 }
                 // With 边听边存 checked, the played track is also downloaded.
                 if (chk边听边存.Checked)
@@ -116,7 +117,7 @@ namespace SunnyMusic
             }
             finally
             {
-                IsBusy = false;
+                UI(() => IsBusy = false);
             }
         }
 
@@ -828,7 +829,7 @@ namespace SunnyMusic
 
         private void 保存ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (saveMusic.ShowDialog() == DialogResult.OK)
+            if (CurrentMusic != null && saveMusic.ShowDialog() == DialogResult.OK)
             {
                 CurrentMusic.SaveFile(saveMusic.FileName);
             }

@@ -255,12 +255,29 @@ namespace SunnyMusic
             get => (PlayMode)SunnyMusic.Properties.Settings.Default.播放模式;
             set => SunnyMusic.Properties.Settings.Default.播放模式 = (int)value;
         }
+        /// <summary>
+        /// 回到界面线程执行,窗体已关闭时忽略
+        /// </summary>
+        void UI(Action a)
+        {
+            try
+            {
+                if (!IsDisposed)
+                    Invoke(a);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
         private void PlayMusic(object o)
         {
             try
             {
                 Music music = o as Music;
-                IsBusy = true;
+                UI(() => IsBusy = true);
                 // When the address does not pass CheckUri, MusicHelper fetches the data again and
                 // its model replaces the one passed in. The replacement's Url, picture and lyrics
                 // are what get used below.
@@ -275,25 +292,37 @@ namespace SunnyMusic
                 Thread t = new Thread(LoadPic);
                 t.IsBackground = true;
                 t.Start(music);
-                player.URL = music.Url;
-                LoadLrc(music.GetLrc());
-                IsBusy = false;
+                // The controls and the player are changed on the UI thread. As in the setter, the
+                // same address is not assigned again, so the current playback goes on.
+                UI(() =>
+                {
+                    if (player.URL != music.Url)
+                        player.URL = music.Url;
+                    LoadLrc(music.GetLrc());
+                    IsBusy = false;
+                });
             }
             catch (Exception ex)
             {
                 // Any failure in resolving, loading or playing is reported only as a tip and does
                 // not rethrow.
-                Sunny.UI.UIMessageTipHelper.ShowErrorTip(this, ex.Message);
-                IsBusy = false;
+                UI(() =>
+                {
+                    Sunny.UI.UIMessageTipHelper.ShowErrorTip(this, ex.Message);
+                    IsBusy = false;
+                });
             }
         }
         private void LoadPic(object o)
         {
             // The loading image is drawn over the background while the cover downloads. It is
             // cleared afterwards so the background image becomes visible.
-            picMusic.Image = SunnyMusic.Properties.Resources.load;
-            picAlbum.Image = SunnyMusic.Properties.Resources.load;
-            MiniPlayer.picSong.Image = SunnyMusic.Properties.Resources.load;
+            UI(() =>
+            {
+                picMusic.Image = SunnyMusic.Properties.Resources.load;
+                picAlbum.Image = SunnyMusic.Properties.Resources.load;
+                MiniPlayer.picSong.Image = SunnyMusic.Properties.Resources.load;
+            });
             Music music = o as Music;
             Image img = ImageHelper.GetImage(music.PicUrl);
             // A cover that cannot be fetched falls back to the logo, so the picture boxes never
@@ -302,12 +331,15 @@ namespace SunnyMusic
             {
                 img = Properties.Resources.logo;
             }
-            picMusic.BackgroundImage = img;
-            picAlbum.BackgroundImage = img;
-            MiniPlayer.picSong.BackgroundImage = img;
-            MiniPlayer.picSong.Image = null;
-            picAlbum.Image = null;
-            picMusic.Image = null;
+            UI(() =>
+            {
+                picMusic.BackgroundImage = img;
+                picAlbum.BackgroundImage = img;
+                MiniPlayer.picSong.BackgroundImage = img;
+                MiniPlayer.picSong.Image = null;
+                picAlbum.Image = null;
+                picMusic.Image = null;
+            });
             GC.Collect();
         }
         public Lyric CurrentLrc { get; set; }
@@ -509,9 +541,10 @@ namespace SunnyMusic
             List<Music> list = new List<Music>();
             try
             {
-                // Each list is cleared before its file is read. A missing or malformed file
-                // therefore leaves that list empty without an error, and each file is handled in
-                // its own try so one failure does not block the other.
+                // Each list is cleared before its file is read. A missing file therefore leaves
+                // that list empty without an error; a file that cannot be read is kept (see
+                // KeepUnread). Each file is handled in its own try so one failure does not block
+                // the other.
                 playList.Items.Clear();
                 list = Music.JsonToList(File.ReadAllText($"{System.Windows.Forms.Application.StartupPath}\\playlist.json"));
                 foreach (Music item in list)
@@ -519,8 +552,9 @@ namespace SunnyMusic
                     playList.Items.Add(item);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                KeepUnread($"{System.Windows.Forms.Application.StartupPath}\\playlist.json", ex);
             }
             try
             {
@@ -531,9 +565,20 @@ namespace SunnyMusic
                     lstLove.Items.Add(item);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                KeepUnread($"{System.Windows.Forms.Application.StartupPath}\\love.json", ex);
             }
+        }
+        /// <summary>
+        /// 列表文件存在却读不出时另存为.bak并提示,关闭时保存的列表不会冲掉原来的内容
+        /// </summary>
+        void KeepUnread(string file, Exception ex)
+        {
+            if (!File.Exists(file))
+                return;
+            File.Copy(file, file + ".bak", true);
+            Sunny.UI.UIMessageTipHelper.ShowErrorTip(this, ex.Message);
         }
         public void SavePlayList()
         {

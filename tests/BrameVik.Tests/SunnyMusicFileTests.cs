@@ -56,6 +56,15 @@ namespace BrameVik.Tests
             var love = Ui.Run(() => frm.lstLove.Items.Cast<Music>().Single());
             Assert.Equal(list[0], love);
             Assert.True(love.Love);
+
+            // A list file that cannot be read is kept beside it before the close overwrites it.
+            old = frm;
+            Ui.Run(() => { frm.Close(); old.MiniPlayer.Dispose(); });
+            File.WriteAllText(Json("love"), "[{");
+            Open();
+            Ui.Run(() => frm.Close());
+            Assert.Equal("[{", File.ReadAllText(Json("love") + ".bak"));
+            File.Delete(Json("love") + ".bak");
         }
 
         [Fact]
@@ -137,6 +146,8 @@ namespace BrameVik.Tests
         [Fact]
         public void SongFile_SaveOpenAndStartWith()
         {
+            // Before any song there is nothing to save: no dialog, no error.
+            Click("保存ToolStripMenuItem");
             var m = PlayFromGrid();
             var song = Path.Combine(dir, "a.song");
             FileDialog(Get<FileDialog>("saveMusic"), () => Press(frm, "保存ToolStripMenuItem"), song);
@@ -312,6 +323,17 @@ namespace BrameVik.Tests
             var player = F<AxWMPLib.AxWindowsMediaPlayer>(ed, "player");
             Modal(() => Press(ed, "新建NToolStripMenuItem"), d => { F<TextBox>(d, "txtText").Text = "一\r\n二\r\n三"; Press(d, "btnOk"); });
             Assert.Equal(new[] { "一", "二", "三" }, Ui.Run(() => words.Items.Cast<LrcWord>().Select(w => w.Text).ToArray()));
+            // Not playing: the edit box follows the selection and OK replaces the selected line.
+            Ui.Run(() =>
+            {
+                words.SelectedIndex = 1;
+                var text = F<Control>(ed, "txtCurrentWord");
+                Assert.Equal("[00:00.00]二", text.Text);
+                text.Text = "[00:02.00]二";
+                Press(ed, "btnOk");
+                Assert.Equal((2.0, 1), (((LrcWord)words.Items[1]).Time, words.SelectedIndex));
+                words.SelectedIndex = 0;
+            });
 
             var url = StandIn.Address + "/media/wy/1001.mp3";
             Modal(() => Press(ed, "加载音乐MToolStripMenuItem"), d => { ((SunnyMusic.LrcEditor.MusicDialog)d).txtUrl.Text = url; Press(d, "btnOk"); });

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BrameVik.Model;
 using SunnyMusic;
@@ -319,6 +320,26 @@ namespace BrameVik.Tests
                 Call("playList_ItemDoubleClick", PlayList, EventArgs.Empty);
             });
             WaitPlaying(x => x.Album.EndsWith("Live"));
+        }
+
+        [Fact]
+        public void SameSongAgain_PlaysOn_WindowChangedOnItsThread()
+        {
+            PlayList3();
+            var threads = new List<int>();
+            bool cover = false;
+            int ui = Ui.Run(() =>
+            {
+                Get<Control>("picAlbum").BackgroundImageChanged += (s, e) => { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); cover = true; };
+                Get<Control>("picLoading").VisibleChanged += (s, e) => { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                frm.Duration = 60;
+                PlayList.SelectedIndex = 0;
+                Call("playList_ItemDoubleClick", PlayList, EventArgs.Empty);
+                return Thread.CurrentThread.ManagedThreadId;
+            });
+            Ui.WaitUntil(() => cover && !Get<System.ComponentModel.BackgroundWorker>("bgwPlay").IsBusy);
+            Assert.InRange(Position, 60, 70);
+            lock (threads) Assert.All(threads, t => Assert.Equal(ui, t));
         }
 
         [Fact]
