@@ -32,22 +32,33 @@ namespace BrameVik.Winform
         {
             ThreadPool.QueueUserWorkItem(c=> Validate());
         }
+        /// <summary>
+        /// Runs on a pool thread; the button, the cursor and the tip are changed on the UI thread.
+        /// </summary>
         void Validate()
         {
-            btn测试服务器.Enabled = false;
-            this.Cursor = System.Windows.Forms.Cursors.AppStarting;
-            if (HttpHelper.CheckUri(string.Format("{0}/demo.aspx", txtIp.Text)))
-                this.ShowSuccessTip("成功");
-            else
-                this.ShowErrorTip("失败", 1000);
-            btn测试服务器.Enabled = true;
-            this.Cursor = System.Windows.Forms.Cursors.Default;
+            MainForm.UI(() =>
+            {
+                btn测试服务器.Enabled = false;
+                this.Cursor = System.Windows.Forms.Cursors.AppStarting;
+            });
+            bool ok = HttpHelper.CheckUri(string.Format("{0}/demo.aspx", txtIp.Text));
+            MainForm.UI(() =>
+            {
+                if (ok)
+                    this.ShowSuccessTip("成功");
+                else
+                    this.ShowErrorTip("失败", 1000);
+                btn测试服务器.Enabled = true;
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+            });
         }
         private void btn选择路径_Click(object sender, EventArgs e)
         {
             if (folder.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 txtPath.Text = folder.SelectedPath;
+                UserSettings.Current.下载路径 = txtPath.Text;
                 MainForm.SaveSettings();
             }
         }

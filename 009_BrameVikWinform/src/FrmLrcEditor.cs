@@ -77,9 +77,10 @@ namespace BrameVik.Winform
             txtBy.Text = l.By;
             txtTi.Text = l.Ti;
             txtOffset.Text = l.Offset.ToString();
-            // Clear leaves no selection, so this selection always raises SelectedIndexChanged. If
-            // a track is playing, the first line gets stamped.
-            lrcView.SelectedIndex = 0;
+            // Clear leaves no selection, so selecting the first line always raises
+            // SelectedIndexChanged. If a track is playing, it gets stamped. An empty lyric leaves
+            // no line selected.
+            if (lrcView.Items.Count > 0) lrcView.SelectedIndex = 0;
         }
         private void FrmLrcEditor_Load(object sender, EventArgs e)
         {
@@ -89,7 +90,8 @@ namespace BrameVik.Winform
         /// <summary>
         /// While playing, selecting a line overwrites its time with the current play position.
         /// Stepping down through the lines during playback is how timing is recorded: pressing next
-        /// at 12.5 s stamps the newly selected line with 12.5.
+        /// at 12.5 s stamps the newly selected line with 12.5. Either way the edit box shows the
+        /// selected line.
         /// </summary>
         private void lrcView_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -101,17 +103,24 @@ namespace BrameVik.Winform
                 lrcView.SelectedItem = c;
                 CurrentWord = c;
             }
+            else if (lrcView.SelectedItem != null)
+            {
+                CurrentWord = (LrcWord)lrcView.SelectedItem;
+            }
         }
 
         private void txtCurrentWord_TextChanged(object sender, EventArgs e)
         {
-            // After any edit to the line text, Enter presses btnOk.
+            // After any edit to the line text, btnOk (disabled until then) and Enter commit it.
+            btnOk.Enabled = true;
             this.AcceptButton = btnOk;
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            lrcView.SelectedItem = LrcWord.Parse(txtCurrentWord.Text);
+            // The edited line replaces the selected one in place.
+            if (lrcView.SelectedIndex >= 0)
+                lrcView.Items[lrcView.SelectedIndex] = LrcWord.Parse(txtCurrentWord.Text);
         }
 
         private void tmrLrc_Tick(object sender, EventArgs e)
@@ -133,8 +142,9 @@ namespace BrameVik.Winform
 
         private void 上一句ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Stops at the first line, so no line before it gets stamped.
-            if (lrcView.SelectedIndex != 0)
+            // Stops at the first line, so no line before it gets stamped. Nothing moves when no
+            // line is selected.
+            if (lrcView.SelectedIndex > 0)
             {
                 lrcView.SelectedIndex--;
             }

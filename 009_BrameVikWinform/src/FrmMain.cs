@@ -316,7 +316,7 @@ namespace BrameVik.Winform
         /// <summary>
         /// 回到界面线程执行,窗体已关闭时忽略
         /// </summary>
-        void UI(Action a)
+        internal void UI(Action a)
         {
             try
             {
@@ -543,7 +543,7 @@ namespace BrameVik.Winform
 
         public void LoadPlayList()
         {
-            // A missing or malformed file leaves its list empty.
+            // A missing file leaves its list empty; a file that cannot be read is kept (see KeepUnread).
             foreach (var item in Lists)
             {
                 try
@@ -554,10 +554,22 @@ namespace BrameVik.Winform
                         item.Key.Items.Add(m);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    KeepUnread(ListFile(item.Value), ex);
                 }
             }
+        }
+
+        /// <summary>
+        /// 列表文件存在却读不出时另存为.bak并提示,关闭时保存的列表不会冲掉原来的内容
+        /// </summary>
+        void KeepUnread(string file, Exception ex)
+        {
+            if (!File.Exists(file))
+                return;
+            File.Copy(file, file + ".bak", true);
+            UIMessageTipHelper.ShowErrorTip(this, ex.Message);
         }
 
         public void SavePlayList()

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BrameVik.BLLEX;
+using BrameVik.Model;
 using BrameVik.Winform;
 using Sunny.UI;
 using Xunit;
@@ -69,11 +71,19 @@ namespace BrameVik.Tests
                 });
                 Assert.True(MusicHelper.Online);
                 Assert.Equal(StandIn.Address, MusicHelper.Address);
+                // The test runs on a pool thread; its button changes on the UI thread.
+                var threads = new System.Collections.Generic.List<int>();
+                int ui = Ui.Run(() =>
+                {
+                    Get<Control>(d, "btn测试服务器").EnabledChanged += (s, e) => { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                    return Thread.CurrentThread.ManagedThreadId;
+                });
                 Ui.Run(() => Press(d, "测试"));
                 Ui.WaitUntil(() => Tips().Contains("成功"));
                 Ui.Run(() => Get<Control>(d, "txtIp").Text = "http://127.0.0.1:1");
                 Ui.Run(() => Press(d, "测试"));
                 Ui.WaitUntil(() => Tips().Contains("失败"));
+                lock (threads) Assert.Equal(new[] { ui, ui, ui, ui }, threads);
                 Close(d, "取消");
                 Assert.Equal(3, Search("去年夏天").Count);
                 Assert.Contains("/search.aspx?source=wy&word=去年夏天", Uri.UnescapeDataString(log.ToString()));
@@ -166,7 +176,18 @@ namespace BrameVik.Tests
                 All(d).OfType<TextBox>().Single().Text = "第一句\r\n第二句";
                 Press(d, "确定");
             });
-            Assert.Equal(2, Ui.Run(() => Get<ListBox>(editor, "lrcView").Items.Count));
+            var words = Ui.Run(() => Get<ListBox>(editor, "lrcView"));
+            Assert.Equal(2, Ui.Run(() => words.Items.Count));
+            // Not playing: the edit box follows the selection and OK replaces the selected line.
+            Ui.Run(() =>
+            {
+                words.SelectedIndex = 1;
+                var text = Get<Control>(editor, "txtCurrentWord");
+                Assert.Equal("[00:00.00]第二句", text.Text);
+                text.Text = "[00:02.00]第二句";
+                Get<Button>(editor, "btnOk").PerformClick();
+                Assert.Equal((2.0, 1), (((LrcWord)words.Items[1]).Time, words.SelectedIndex));
+            });
             var url = StandIn.Address + "/media/wy/1001.mp3";
             Modal(() => CallOn(editor, "加载音乐MToolStripMenuItem_Click"), d =>
             {
@@ -174,6 +195,13 @@ namespace BrameVik.Tests
                 Press(d, "确定");
             });
             Assert.Equal(url, Ui.Run(() => Get<AxWMPLib.AxWindowsMediaPlayer>(editor, "player").URL));
+            // Playing: deleting the selected line leaves none selected, and the previous line is then no line.
+            CallOn(editor, "删除ToolStripMenuItem_Click");
+            CallOn(editor, "上一句ToolStripMenuItem_Click");
+            Assert.Equal(("第一句", -1), Ui.Run(() => (((LrcWord)words.Items.Cast<LrcWord>().Single()).Text, words.SelectedIndex)));
+            // A new lyric from empty text leaves the list empty.
+            CallOn(editor, "LoadLrc", Lyric.Create(""));
+            Assert.Equal(0, Ui.Run(() => words.Items.Count));
         }
     }
 }

@@ -92,6 +92,14 @@ namespace BrameVik.Tests
             Assert.Equal(new[] { "2" }, Ids("lstLove"));
             Assert.Equal(new[] { "3" }, Ids("lstError"));
             WaitPlaying(x => x.Equals(m));
+
+            // A list file that cannot be read is kept beside it before the close overwrites it.
+            Ui.Run(() => frm.Close());
+            File.WriteAllText(ListFile("love"), "[{");
+            Open();
+            Ui.Run(() => frm.Close());
+            Assert.Equal("[{", File.ReadAllText(ListFile("love") + ".bak"));
+            File.Delete(ListFile("love") + ".bak");
         }
 
         [Fact]
