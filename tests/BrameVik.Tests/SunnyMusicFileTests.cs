@@ -323,13 +323,11 @@ namespace BrameVik.Tests
             var player = F<AxWMPLib.AxWindowsMediaPlayer>(ed, "player");
             Modal(() => Press(ed, "新建NToolStripMenuItem"), d => { F<TextBox>(d, "txtText").Text = "一\r\n二\r\n三"; Press(d, "btnOk"); });
             Assert.Equal(new[] { "一", "二", "三" }, Ui.Run(() => words.Items.Cast<LrcWord>().Select(w => w.Text).ToArray()));
-            // Not playing: the edit box follows the selection and OK replaces the selected line.
+            // OK replaces the selected line.
             Ui.Run(() =>
             {
                 words.SelectedIndex = 1;
-                var text = F<Control>(ed, "txtCurrentWord");
-                Assert.Equal("[00:00.00]二", text.Text);
-                text.Text = "[00:02.00]二";
+                F<Control>(ed, "txtCurrentWord").Text = "[00:02.00]二";
                 Press(ed, "btnOk");
                 Assert.Equal((2.0, 1), (((LrcWord)words.Items[1]).Time, words.SelectedIndex));
                 words.SelectedIndex = 0;

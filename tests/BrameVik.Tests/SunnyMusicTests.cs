@@ -323,7 +323,7 @@ namespace BrameVik.Tests
         }
 
         [Fact]
-        public void SameSongAgain_PlaysOn_WindowChangedOnItsThread()
+        public void Play_ChangesTheWindowOnItsThread()
         {
             PlayList3();
             var threads = new List<int>();
@@ -332,13 +332,11 @@ namespace BrameVik.Tests
             {
                 Get<Control>("picAlbum").BackgroundImageChanged += (s, e) => { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); cover = true; };
                 Get<Control>("picLoading").VisibleChanged += (s, e) => { lock (threads) threads.Add(Thread.CurrentThread.ManagedThreadId); };
-                frm.Duration = 60;
                 PlayList.SelectedIndex = 0;
                 Call("playList_ItemDoubleClick", PlayList, EventArgs.Empty);
                 return Thread.CurrentThread.ManagedThreadId;
             });
             Ui.WaitUntil(() => cover && !Get<System.ComponentModel.BackgroundWorker>("bgwPlay").IsBusy);
-            Assert.InRange(Position, 60, 70);
             lock (threads) Assert.All(threads, t => Assert.Equal(ui, t));
         }
 

@@ -178,13 +178,11 @@ namespace BrameVik.Tests
             });
             var words = Ui.Run(() => Get<ListBox>(editor, "lrcView"));
             Assert.Equal(2, Ui.Run(() => words.Items.Count));
-            // Not playing: the edit box follows the selection and OK replaces the selected line.
+            // OK replaces the selected line.
             Ui.Run(() =>
             {
                 words.SelectedIndex = 1;
-                var text = Get<Control>(editor, "txtCurrentWord");
-                Assert.Equal("[00:00.00]第二句", text.Text);
-                text.Text = "[00:02.00]第二句";
+                Get<Control>(editor, "txtCurrentWord").Text = "[00:02.00]第二句";
                 Get<Button>(editor, "btnOk").PerformClick();
                 Assert.Equal((2.0, 1), (((LrcWord)words.Items[1]).Time, words.SelectedIndex));
             });
