@@ -1058,6 +1058,9 @@ namespace BrameVik.Winform
                             Play(playList.Items[Index + 1] as Music);
                             break;
                         case PlayMode.随机播放:
+                            // Rewinds first: a pick of the playing song keeps its address, so it
+                            // would not start again.
+                            Duration = 0;
                             Play(playList.Items[MathEx.RNGRandom(playList.Items.Count)] as Music);
                             break;
                         case PlayMode.列表循环:

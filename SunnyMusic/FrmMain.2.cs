@@ -366,6 +366,9 @@ namespace SunnyMusic
                             CurrentMusic = playList.Items[Index + 1] as Model.Music;
                             break;
                         case PlayMode.随机播放:
+                            // Rewinds first: a pick of the playing song keeps its address, so it
+                            // would not start again.
+                            Duration = 0;
                             CurrentMusic = playList.Items[MathEx.RNGRandom(playList.Items.Count)] as Model.Music;
                             break;
                         case PlayMode.列表循环:
