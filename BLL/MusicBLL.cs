@@ -2,6 +2,7 @@ using BrameVik.IDAL;
 using BrameVik.Model;
 using DAL = BrameVik.DAL;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Helper;
 
@@ -16,7 +17,7 @@ namespace BLL
         IMusic source;
         /// <summary>
         /// Picks the item with the larger Tag; both Tags must already hold a boxed double, or the
-        /// cast throws. On a tie the first item is kept.
+        /// cast throws. On a tie the later item is kept.
         /// </summary>
         static Func<Music, Music, Music> maxfunc = (Music u, Music v) => (double)u.Tag > (double)v.Tag ? u : v;
         #endregion
@@ -51,9 +52,9 @@ namespace BLL
         /// 按照关键词和歌曲名搜
         /// </summary>
         /// <param name="word">搜索词,如果带有@则搜索收藏的歌单id</param>
-        public System.Collections.Generic.List<Music> Search(string word, int page, int num)
+        public List<Music> Search(string word, int page, int num)
         {
-            System.Collections.Generic.List<Music> list = new System.Collections.Generic.List<Music>();
+            List<Music> list = new List<Music>();
             //如果词为空，则直接返回空
             if (string.IsNullOrEmpty(word.Trim()))
                 return list;
@@ -69,9 +70,9 @@ namespace BLL
         /// </summary>
         /// <param name="id">上次搜索返回的ID</param>
         /// <returns></returns>
-        public System.Collections.Generic.List<Music> SearchCollection(string id)
+        public List<Music> SearchCollection(string id)
         {
-            System.Collections.Generic.List<Music> list = Source.SearchCollection(id);//搜索收藏的歌曲表;
+            List<Music> list = Source.SearchCollection(id);//搜索收藏的歌曲表;
             return list;
         }
 
@@ -93,26 +94,23 @@ namespace BLL
             // taken as is.
             if (similar == 0)
                 similar = 0.75;
-            string[] DataSource = DAL.Info.ResearchSource;
             //按照最高相似度搜索,保存缓冲结果
-            System.Collections.Generic.List<Music> listTemp = new System.Collections.Generic.List<Music>();
+            List<Music> listTemp = new List<Music>();
             //结果容器
-            System.Collections.Generic.List<Music> listTarget = new System.Collections.Generic.List<Music>();
+            List<Music> listTarget = new List<Music>();
 
-            // Each name in DAL.Info.ResearchSource is tried in turn, and the loop variable hides
-            // the Source property inside the loop.
-            foreach (string Source in DataSource)
+            // Each name in DAL.Info.ResearchSource is tried in turn.
+            foreach (string name in DAL.Info.ResearchSource)
             {
                 // A failing source is swallowed so the next one is still tried; its matches added
                 // before the failure stay in listTarget.
                 try
                 {
-                    IMusic iSource = BrameVik.DALFactory.MusicCreator.GetMusic(Source);
+                    IMusic iSource = BrameVik.DALFactory.MusicCreator.GetMusic(name);
                     listTemp = iSource.Search(s.Name, 1, 30);
                     //按照曲名搜索
                     foreach (var item in listTemp)
                     {
-                        Source.ToString();
                         // Tag is set only on items at or above the threshold, so every item in
                         // listTarget has a double Tag for maxfunc.
                         double k = item.SimilarWith(s);
@@ -125,11 +123,10 @@ namespace BLL
                             if (iSource.GetData(item))
                             {
                                 //如果相似度极高则直接返回
-                                if ((double)item.Tag >= 0.99)
+                                if (k >= 0.99)
                                 {
                                     // Returns at the first match of 0.99 or more without looking
-                                    // at later sources; assigning s does not reach the caller.
-                                    s = item;
+                                    // at later sources.
                                     return item;
                                 }
                                 else
