@@ -12,7 +12,7 @@ namespace Test
             try
             {
                 // Page 1 with page size 30.
-                var music = MusicHelper.Search("smart", "去年夏天", 1, 30);
+                MusicHelper.Search("smart", "去年夏天", 1, 30);
             }
             finally
             {
