@@ -99,16 +99,15 @@ namespace BrameVik.BLL
 			// values pass through and accept every candidate.
 			if (similar == 0) similar = 0.75;
 			
-			string[] sources = Info.ResearchSource;
 
 
 			List<Music> tmp = new List<Music>();
 			List<Music> Ret_Alternative = new List<Music>();
-			foreach (string snow in sources)
+			foreach (string source in Info.ResearchSource)
 			{
 				try
 				{
-					IMusic mp = MusicCreator.GetMusic(snow);
+					IMusic mp = MusicCreator.GetMusic(source);
 
 					// Every source is searched by name only; the artist counts only through
 					// SimilarWith.
@@ -117,10 +116,9 @@ namespace BrameVik.BLL
 					foreach (Music m in tmp)
 					{
 						#region 过滤条件
-						string[] filters = Filters;
 						bool dirty = false;
 						string here = (m.ToString() + m.Album).ToLower();
-						foreach (string f in filters)
+						foreach (string f in Filters)
 						{
 							// A tag such as "live" rejects a candidate only when the requested
 							// song does not itself carry it, so asking for a live version still
@@ -134,18 +132,17 @@ namespace BrameVik.BLL
 						if (dirty) continue;
 						#endregion
 
-						double f1 = m.SimilarWith(s);
-						if (f1 >= similar)
+						double similarity = m.SimilarWith(s);
+						if (similarity >= similar)
 						{
-							m.Tag = f1;
+							m.Tag = similarity;
 							if (mp.GetData(m, type))
 							{
 								// A near-exact match of 0.99 or above ends the whole search at
 								// once, skipping the remaining sources.
-								if ((double)m.Tag >= 0.99)
+								if (similarity >= 0.99)
 								{	
-									s = m;
-									return s;
+									return m;
 									
 								}
 								else Ret_Alternative.Add(m);
