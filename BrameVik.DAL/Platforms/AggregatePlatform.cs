@@ -22,7 +22,6 @@ namespace BrameVik.DAL.Platforms
             List<Music> list = new List<Music>();
             foreach (var v in o)
             {
-                var b = v.ToString();
                 // Duplicate removal depends on Music.Equals, because List.Contains uses it.
                 if (!list.Contains(v)) { list.Add(v); }
 

@@ -54,7 +54,6 @@ namespace BrameVik.DAL.Platforms
                         m.Name = m.Name.Substring(m.Name.IndexOf('-') + 1).Trim();
                     }
                 }
-                m.ToString();
                 o.Add(m);
             }
             return o;
@@ -102,7 +101,6 @@ namespace BrameVik.DAL.Platforms
                 m.Name = s[s.Length - 1].Trim();
                 m.Album = song["remark"].ToString();
                 m.AlbumId = m.Id;
-                m.ToString();
                 m.Source = "kg"; 
                 o.Add(m);
             }

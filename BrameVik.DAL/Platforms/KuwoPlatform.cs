@@ -27,7 +27,6 @@ namespace BrameVik.DAL.Platforms
                 m.Album = StringEx.GetMiddleText(item, "ALBUM':'", "','ALBUMID");
                 m.Artist = StringEx.GetMiddleText(item, "ARTIST':'", "','ARTISTID");
                 m.Source = "kw";
-                m.ToString();
                 o.Add(m);
             }
             return o;

@@ -33,7 +33,6 @@ namespace BrameVik.DAL.Platforms
                     Source = "mg",
                     Tag = song["albumId"].ToString()
                 };
-                m.ToString();
                 o.Add(m);
             }
             return o;

@@ -48,7 +48,6 @@ namespace BrameVik.DAL.Platforms
                 music.AlbumId = item.Groups[5].Value;
 
                 music.Source = "wy";
-                music.ToString();
 
                 list.Add(music);
             }
@@ -86,7 +85,6 @@ namespace BrameVik.DAL.Platforms
                 // directly instead of looking it up.
                 music.AlbumId = Helper.StringEx.GetMiddleText(match, "picUrl\":\"", "\",\"tns").Replace("\\", "");
                 music.Source = "wy";
-                music.ToString();
 
                 list.Add(music);
             }

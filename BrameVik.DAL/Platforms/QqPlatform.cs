@@ -28,7 +28,6 @@ namespace BrameVik.DAL.Platforms
                 m.Artist = StringEx.GetMiddleText(item, "artist\":[\"", "\"],\"album");
                 m.AlbumId = StringEx.GetMiddleText(item, "pic_id\":\"", "\",\"url_id");
                 m.Source = "qq";
-                m.ToString();
                 o.Add(m);
             }
             return o;
@@ -62,7 +61,6 @@ namespace BrameVik.DAL.Platforms
                 m.Artist = m.Artist.TrimEnd(',');
                 m.Album = item["albumname"].ToString();
                 m.AlbumId = item["albummid"].ToString();
-                // Playlist entries skip m.ToString(), unlike search results.
                 m.Source = "qq"; ;
                 o.Add(m);
             }

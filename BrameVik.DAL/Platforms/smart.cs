@@ -103,7 +103,6 @@ namespace BrameVik.DAL.Platforms
                     default:
                         continue;
                 }
-                m.ToString();
                 o.Add(m);
             }
             return o;
