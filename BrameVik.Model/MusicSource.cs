@@ -9,13 +9,13 @@ namespace BrameVik.Model
         {
         }
 
-        public MusicSource(string name, string value, bool enabled, bool supportLocal, bool suppwotWeb, bool supportCollection)
+        public MusicSource(string name, string value, bool enabled, bool supportLocal, bool supportWeb, bool supportCollection)
         {
             Name = name;
             Value = value;
             Enabled = enabled;
             SupportLocal = supportLocal;
-            SuppwotWeb = suppwotWeb;
+            SupportWeb = supportWeb;
             SupportCollection = supportCollection;
         }
 
@@ -27,7 +27,7 @@ namespace BrameVik.Model
         /// <summary>支持本地解析</summary>
         public bool SupportLocal { get; set; }
         /// <summary>支持在线解析</summary>
-        public bool SuppwotWeb { get; set; }
+        public bool SupportWeb { get; set; }
         /// <summary>支持歌单</summary>
         public bool SupportCollection { get; set; }
 

@@ -466,7 +466,7 @@ namespace SunnyMusic
                 {
                     if (MusicHelper.Online)
                     {
-                        if (item.SuppwotWeb)
+                        if (item.SupportWeb)
                             cboSource.Items.Add(item);
                     }
                     else
