@@ -94,8 +94,7 @@ namespace SunnyMusic
             UI(() => IsBusy = true);
             try
             {
-                Model.Music m = null;
-                m = LoadMusic(e.Argument);
+                Model.Music m = LoadMusic(e.Argument);
                 if (m.IsVideo())
                 {
                     // The video form is created through Invoke because this runs on the worker
@@ -126,8 +125,7 @@ namespace SunnyMusic
             IsBusy = true;
             try
             {
-                Model.Music m = null;
-                m = LoadMusic(e.Argument);
+                Model.Music m = LoadMusic(e.Argument);
                 Download(m);
             }
             catch (Exception ex)
@@ -183,8 +181,7 @@ namespace SunnyMusic
 
             var mh = new MusicHelper(music);
 
-            var b = mh.GetData();
-            if (!b)
+            if (!mh.GetData())
             {
                 UIMessageTipHelper.ShowInfoTip(this, "未能解析出地址,自动搜索其它音乐平台");
                 // When the address cannot be resolved, the track is replaced by a match from
@@ -263,8 +260,7 @@ namespace SunnyMusic
 
         private void FrmMain_MouseDown(object sender, MouseEventArgs e)
         {
-            var win = this as IWin32Window;
-            Win32Helper.MoveWindow(win);
+            Win32Helper.MoveWindow(this);
         }
 
         public void LoadLrc(Lyric lrc)
@@ -348,7 +344,7 @@ namespace SunnyMusic
             {
                 Playing = Playing;
                 trcDur.Value = (int)Math.Floor(Duration);
-                lblDur.Text = $@"{player.Ctlcontrols.currentPositionString}/{player.currentMedia.durationString}"; ;
+                lblDur.Text = $@"{player.Ctlcontrols.currentPositionString}/{player.currentMedia.durationString}";
                 // Counts as finished once the position is at least 1 and within one second of the
                 // media length. The "at least 1" part keeps a new track at position 0 from passing
                 // as finished. Example: length 215.4 and position 214.5 give 215.5 > 215.4, so the
@@ -489,7 +485,7 @@ namespace SunnyMusic
             // The menu item's Tag holds the Music property name to filter on.
             var tag = (sender as ToolStripMenuItem).Tag.ToString();
 
-            var m = Model.Music.FromDataGridView((dgvMusic.CurrentRow as DataGridViewRow));
+            var m = Model.Music.FromDataGridView(dgvMusic.CurrentRow);
             var set = tag;
             switch (tag)
             {
@@ -679,13 +675,13 @@ namespace SunnyMusic
 
         private void 添加到播放列表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var m = Model.Music.FromDataGridView((dgvMusic.CurrentRow as DataGridViewRow));
+            var m = Model.Music.FromDataGridView(dgvMusic.CurrentRow);
             playList.Items.Add(m);
         }
 
         private void 收藏ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var m = Model.Music.FromDataGridView((dgvMusic.CurrentRow as DataGridViewRow));
+            var m = Model.Music.FromDataGridView(dgvMusic.CurrentRow);
             // The track is marked as a favourite before it is added to the list.
             m.Love = true;
             lstLove.Items.Add(m);
@@ -902,7 +898,7 @@ namespace SunnyMusic
                 UIMessageTip.ShowError("您未选择任何歌曲");
                 return;
             }
-            var m = Model.Music.FromDataGridView((dgvMusic.CurrentRow as DataGridViewRow));
+            var m = Model.Music.FromDataGridView(dgvMusic.CurrentRow);
             txtWord.Text = m.Name;
 
             if (!bgwSearch.IsBusy)
@@ -1055,7 +1051,7 @@ namespace SunnyMusic
                 UIMessageTip.ShowError("您未选择任何歌曲");
                 return;
             }
-            var m = Model.Music.FromDataGridView((dgvMusic.CurrentRow as DataGridViewRow));
+            var m = Model.Music.FromDataGridView(dgvMusic.CurrentRow);
             txtWord.Text = m.Artist;
 
             if (!bgwSearch.IsBusy)
