@@ -771,13 +771,13 @@ namespace BrameVik.Winform
 
         private void 添加到播放列表ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var m = Music.FromDataGridView((dgvMusic.CurrentRow as DataGridViewRow));
+            var m = Music.FromDataGridView(dgvMusic.CurrentRow);
             playList.Items.Add(m);
         }
 
         private void 收藏ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var m = Music.FromDataGridView((dgvMusic.CurrentRow as DataGridViewRow));
+            var m = Music.FromDataGridView(dgvMusic.CurrentRow);
             m.Love = true;
             lstLove.Items.Add(m);
         }
