@@ -30,12 +30,12 @@ namespace BrameVik.Winform
         }
         private void btn测试服务器_Click(object sender, EventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(c=> Validate());
+            ThreadPool.QueueUserWorkItem(c=> TestServer());
         }
         /// <summary>
         /// Runs on a pool thread; the button, the cursor and the tip are changed on the UI thread.
         /// </summary>
-        void Validate()
+        void TestServer()
         {
             MainForm.UI(() =>
             {
