@@ -1,4 +1,4 @@
-/* Stand-in for the Windows user32/kernel32 entry points that Win32Helper (Win32Helper) imports and
+/* Stand-in for the Windows user32/kernel32 entry points that Win32Helper (namespace Helper) imports and
    Mono lacks. Built into libuser32.so and libkernel32.so (see Makefile); each function reports success
    and does nothing else: no window is moved and no console is opened or closed. */
 
